@@ -1,0 +1,5 @@
+using DeploymentTool.Utilities;
+
+namespace DeploymentTool.Operations
+{
+}

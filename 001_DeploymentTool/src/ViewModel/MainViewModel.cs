@@ -1,0 +1,13 @@
+using GalaSoft.MvvmLight;
+
+namespace DeploymentTool.ViewModel
+{
+    public class MainViewModel : ViewModelBase
+    {
+        public MainViewModel()
+        {
+
+        }
+            
+    }
+}
