@@ -21,6 +21,7 @@ using GalaSoft.MvvmLight.Messaging;
 using ZensaLix.DeploymentTool.UI.ViewModelLayer;
 using DeploymentTool.Constants;
 using CameraConfigurators.Common;
+using Utils = DeploymentTool.Utilities.Utils;
 using System.Net;
 using ZensaLix.DeploymentTool.UI.Theme.Icons;
 
