@@ -9,11 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Threading;
-using CCManager.JSONClasses;
-using DeploymentTool.Utilities.DImager.Plugin;
 using DeploymentTool.Messages;
-using DeploymentTool.Models;
-using DeploymentTool.Models.DataModels.Devices;
 using GalaSoft.MvvmLight.Messaging;
 using Newtonsoft.Json;
 
@@ -442,6 +438,15 @@ namespace DeploymentTool.Connection
                 url = url.Substring(1);
 
             return string.Format("{0}://{1}/{2}", urlPrefix, d.OriginalIpAddress, url);
+        }
+
+        /// <summary>
+        /// There is no recorder on a local connection (CanAddCameras is false), so adding always
+        /// answers with an error text, as the recorder does when it refuses a device.
+        /// </summary>
+        public Task<string> AddDevices(IEnumerable<Device> devices)
+        {
+            return Task.FromResult(Localization.Strings.AddDevices_Errors_Undefined);
         }
 
         private static void WriteToOutputWindow(string methodName, string message)

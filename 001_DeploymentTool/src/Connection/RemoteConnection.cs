@@ -530,7 +530,7 @@ namespace DeploymentTool.Connection
 			CurrentNetworkInterface = null;
 			NicData.Keys.ToList().ForEach(nid =>
 			                              {
-				                              NicData[nid].Stop(releaseCcmThread: true);
+				                              NicData[nid].Stop(force: true);
 			                              });
 			if (Status == ConnectionStatus.Failed)
 			{

@@ -4,9 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.IO;
 using DeploymentTool.Utilities;
-using DeploymentTool.Services;
 
-using ZensaLix.DeploymentTool.UI;
 
 namespace DeploymentTool.Layouts
 {

@@ -1,4 +1,3 @@
-using DeploymentTool.UI.Theme.Localization;
 using DeploymentTool.Utilities;
 using System;
 using System.Collections.Generic;

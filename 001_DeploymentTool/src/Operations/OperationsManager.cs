@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Threading;
 using DeploymentTool.Connection;
 using DeploymentTool.Localization;
-using DeploymentTool.Model;
 using DeploymentTool.Utilities;
 using DeploymentTool.ViewModel;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using DeploymentTool.Connection;
-using DeploymentTool.Logic;
 using DeploymentTool.Utilities;
 using GalaSoft.MvvmLight.Messaging;
 

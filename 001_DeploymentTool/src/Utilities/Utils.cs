@@ -531,7 +531,7 @@ namespace DeploymentTool.Utilities
         /// A null value counts as valid. The last octet is accepted only from 0 to 254, so an
         /// address ending in .255 is rejected.
         /// </summary>
-        public static bool IsValidIP(string ip)
+        public static bool IsValidIP(this string ip)
         {
             if (ip == null)
                 return true;
@@ -547,7 +547,7 @@ namespace DeploymentTool.Utilities
         /// <summary>
         /// A null value counts as valid. Six hex pairs are required, each separated by ':' or '-'.
         /// </summary>
-        public static bool IsValidMACAddress(string mac)
+        public static bool IsValidMACAddress(this string mac)
         {
             if (mac == null)
                 return true;
@@ -600,7 +600,7 @@ namespace DeploymentTool.Utilities
 
         }
 
-        public static bool IsValidSubnet(string sm)
+        public static bool IsValidSubnet(this string sm)
         {
             var octet = @"(255|254|252|248|240|224|192|128|0)";
             var ffPart = @"(255\.)";
@@ -851,10 +851,10 @@ namespace DeploymentTool.Utilities
             switch (status) {
                 case DeviceStatus.None:
                 case DeviceStatus.Completed:
-                case DeviceStatus.Failed:
-                case DeviceStatus.Cancelled:
-                case DeviceStatus.TimedOut:
-                case DeviceStatus.NotSupported:
+                case DeviceStatus.Error:
+                case DeviceStatus.Aborted:
+                case DeviceStatus.ConfigurationChangedFromField:
+                case DeviceStatus.FirmwareChangedFromField:
                     return false;
                 default:
                     return true;

@@ -1,7 +1,6 @@
 using DeploymentTool.Connection;
 using DeploymentTool.Localization;
 using DeploymentTool.Messages;
-using DeploymentTool.UI.ViewModelLayer;
 using DeploymentTool.Utilities;
 using GalaSoft.MvvmLight;
 using System;
@@ -18,8 +17,6 @@ using System.Windows.Threading;
 using Telerik.Windows.Data;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
-using ZensaLix.DeploymentTool.UI.ViewModelLayer;
-using DeploymentTool.Constants;
 using CameraConfigurators.Common;
 using System.Net;
 using ZensaLix.DeploymentTool.UI.Theme.Icons;
@@ -460,7 +457,7 @@ namespace DeploymentTool.ViewModel
                 PopupHelper.ShowAlertDialog(Strings.Error, Strings.FirmwareFileNotValid, Application.Current.MainWindow);
                 return;
             }
-            devicesForUpgrade.ToList().ForEach(d => d.SetStatus(UI.DeviceStatus.OpeningFirmware));
+            devicesForUpgrade.ToList().ForEach(d => d.SetStatus(DeviceStatus.OpeningFirmware));
 
             var descriptor = new Utils.UpgradeFileDescriptor() { UpgradeFileName = firmwarePath };
             if (isZipFile)
@@ -473,7 +470,7 @@ namespace DeploymentTool.ViewModel
             {
                 descriptor.IsZipFileFormat = false;
             }
-            devicesForUpgrade.ToList().ForEach(d => d.SetStatus(UI.DeviceStatus.None));
+            devicesForUpgrade.ToList().ForEach(d => d.SetStatus(DeviceStatus.None));
 
             // A null descriptor can only come from package analysis; the non-zip path always
             // builds one. Statuses are reset before this check so a rejected file does not leave

@@ -584,23 +584,23 @@ namespace DeploymentTool.ViewModel
             string appUrl = CurrentConnection.CreateSetupPageUri(device);
             var appLoader = new ConfigAppLoader { BaseUrl = appUrl };
             appLoader.StartApp("",
-                startDownloadAction: () =>
+                beginDownloadCallback: () =>
                 {
                     IsBusy = true;
                     BusyText = Strings.Downloading;
                 },
-                downloadFinishedAction: () =>
+                endDownloadCallback: () =>
                 {
                     // The busy indicator stays for 5 seconds after launch, whether the app was
                     // just downloaded or was already present.
                     StartingApp(5);
 
                 },
-                alreadyDownloadedAction: () =>
+                okCallback: () =>
                 {
                     StartingApp(5);
                 },
-                problemDownloadingAction: () =>
+                failureCallback: () =>
                 {
                     // If the download fails, the busy indicator is shortened to 1 second and the
                     // setup page opens in the browser instead.

@@ -1,4 +1,3 @@
-using DeploymentTool.UI.Windows;
 using DeploymentTool.Messages;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;

@@ -1,4 +1,3 @@
-using DeploymentTool.UI.Windows;
 using GalaSoft.MvvmLight;
 
 namespace DeploymentTool.ViewModel.AddDevices

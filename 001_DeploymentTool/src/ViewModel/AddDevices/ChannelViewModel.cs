@@ -1,5 +1,4 @@
 using DeploymentTool.Messages;
-using DeploymentTool.UI.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 
