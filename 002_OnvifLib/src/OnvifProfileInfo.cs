@@ -2,11 +2,7 @@ using System;
 
 using OnvifLib;
 using OnvifLib.OnvifMedia;
-using OnvifLib.OnvifDeviceIO;
 using OnvifLib.OnvifPtz;
-using OnvifLib.OnvifEvents;
-using OnvifLib.OnvifDeviceManagement;
-using OnvifLib.OnvifRemoteDiscovery;
 
 namespace OnvifLib
 {
@@ -49,7 +45,7 @@ namespace OnvifLib
         /// <summary>
         /// Array of compatible PTZ configurations associated with the configuration.
         /// </summary>
-        public PTZConfiguration[] CompatiblePTZConfigurations;
+        public OnvifPtz.PTZConfiguration[] CompatiblePTZConfigurations;
 
         /// <summary>
         /// Create a new instance of OnvifProfileInfo.

@@ -1,6 +1,5 @@
 namespace OnvifLib.Localization
 {
-    using Localization.Resources;
     using System.ComponentModel;
     using System.Windows;
 
