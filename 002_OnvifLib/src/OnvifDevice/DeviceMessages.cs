@@ -176,18 +176,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetSystemUrisResponse", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class GetSystemUrisResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string SupportInfoUri;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=1)]
-        public string SystemBackupUri;
-        
         public GetSystemUrisResponse() {
-        }
-        
-        public GetSystemUrisResponse(string SupportInfoUri, string SystemBackupUri) {
-            this.SupportInfoUri = SupportInfoUri;
-            this.SystemBackupUri = SystemBackupUri;
         }
     }
     

@@ -1,3 +1,8 @@
+// Data types of the ONVIF schema (http://www.onvif.org/ver10/schema), with only the members this
+// library reads or writes. Their elements carry no Order: the serializer then takes each element
+// by name whatever a camera puts between them, and writes them in the order declared here, which
+// is the schema's.
+
 namespace OnvifLib.OnvifDevice {
     
     
@@ -12,7 +17,6 @@ namespace OnvifLib.OnvifDevice {
         private OnvifDateTime uTCDateTimeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public OnvifDateTime UTCDateTime {
             get {
                 return this.uTCDateTimeField;
@@ -48,7 +52,6 @@ namespace OnvifLib.OnvifDevice {
         private Date dateField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public Time Time {
             get {
                 return this.timeField;
@@ -60,7 +63,6 @@ namespace OnvifLib.OnvifDevice {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public Date Date {
             get {
                 return this.dateField;
@@ -98,7 +100,6 @@ namespace OnvifLib.OnvifDevice {
         private int secondField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Hour {
             get {
                 return this.hourField;
@@ -110,7 +111,6 @@ namespace OnvifLib.OnvifDevice {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Minute {
             get {
                 return this.minuteField;
@@ -122,7 +122,6 @@ namespace OnvifLib.OnvifDevice {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int Second {
             get {
                 return this.secondField;
@@ -160,7 +159,6 @@ namespace OnvifLib.OnvifDevice {
         private int dayField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Year {
             get {
                 return this.yearField;
@@ -172,7 +170,6 @@ namespace OnvifLib.OnvifDevice {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Month {
             get {
                 return this.monthField;
@@ -184,7 +181,6 @@ namespace OnvifLib.OnvifDevice {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int Day {
             get {
                 return this.dayField;
@@ -220,7 +216,6 @@ namespace OnvifLib.OnvifDevice {
         private PTZCapabilities pTZField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public MediaCapabilities Media {
             get {
                 return this.mediaField;
@@ -232,7 +227,6 @@ namespace OnvifLib.OnvifDevice {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public PTZCapabilities PTZ {
             get {
                 return this.pTZField;
@@ -266,7 +260,6 @@ namespace OnvifLib.OnvifDevice {
         private string xAddrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string XAddr {
             get {
                 return this.xAddrField;
@@ -300,7 +293,6 @@ namespace OnvifLib.OnvifDevice {
         private string xAddrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string XAddr {
             get {
                 return this.xAddrField;

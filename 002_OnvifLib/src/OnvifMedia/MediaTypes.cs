@@ -1,3 +1,8 @@
+// Data types of the ONVIF schema (http://www.onvif.org/ver10/schema), with only the members this
+// library reads or writes. Their elements carry no Order: the serializer then takes each element
+// by name whatever a camera puts between them, and writes them in the order declared here, which
+// is the schema's.
+
 namespace OnvifLib.OnvifMedia {
     
     
@@ -21,7 +26,6 @@ namespace OnvifLib.OnvifMedia {
         private string tokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
                 return this.nameField;
@@ -33,7 +37,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int UseCount {
             get {
                 return this.useCountField;
@@ -97,7 +100,6 @@ namespace OnvifLib.OnvifMedia {
         private AudioEncoding encodingField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public AudioEncoding Encoding {
             get {
                 return this.encodingField;
@@ -136,7 +138,6 @@ namespace OnvifLib.OnvifMedia {
         private string defaultContinuousPanTiltVelocitySpaceField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string DefaultContinuousPanTiltVelocitySpace {
             get {
                 return this.defaultContinuousPanTiltVelocitySpaceField;
@@ -181,7 +182,6 @@ namespace OnvifLib.OnvifMedia {
         private System.Xml.XmlAttribute[] anyAttrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public VideoEncoding Encoding {
             get {
                 return this.encodingField;
@@ -193,7 +193,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public VideoResolution Resolution {
             get {
                 return this.resolutionField;
@@ -205,7 +204,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public float Quality {
             get {
                 return this.qualityField;
@@ -217,7 +215,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public VideoRateControl RateControl {
             get {
                 return this.rateControlField;
@@ -229,7 +226,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public Mpeg4Configuration MPEG4 {
             get {
                 return this.mPEG4Field;
@@ -241,7 +237,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public H264Configuration H264 {
             get {
                 return this.h264Field;
@@ -253,7 +248,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public MulticastConfiguration Multicast {
             get {
                 return this.multicastField;
@@ -265,7 +259,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public string SessionTimeout {
             get {
                 return this.sessionTimeoutField;
@@ -277,7 +270,7 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAnyElementAttribute(Order=8)]
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any {
             get {
                 return this.anyField;
@@ -354,7 +347,6 @@ namespace OnvifLib.OnvifMedia {
         private int heightField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Width {
             get {
                 return this.widthField;
@@ -366,7 +358,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Height {
             get {
                 return this.heightField;
@@ -404,7 +395,6 @@ namespace OnvifLib.OnvifMedia {
         private int bitrateLimitField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int FrameRateLimit {
             get {
                 return this.frameRateLimitField;
@@ -416,7 +406,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int EncodingInterval {
             get {
                 return this.encodingIntervalField;
@@ -428,7 +417,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int BitrateLimit {
             get {
                 return this.bitrateLimitField;
@@ -464,7 +452,6 @@ namespace OnvifLib.OnvifMedia {
         private Mpeg4Profile mpeg4ProfileField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int GovLength {
             get {
                 return this.govLengthField;
@@ -476,7 +463,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public Mpeg4Profile Mpeg4Profile {
             get {
                 return this.mpeg4ProfileField;
@@ -525,7 +511,6 @@ namespace OnvifLib.OnvifMedia {
         private H264Profile h264ProfileField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int GovLength {
             get {
                 return this.govLengthField;
@@ -537,7 +522,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public H264Profile H264Profile {
             get {
                 return this.h264ProfileField;
@@ -596,7 +580,6 @@ namespace OnvifLib.OnvifMedia {
         private bool autoStartField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public IPAddress Address {
             get {
                 return this.addressField;
@@ -608,7 +591,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Port {
             get {
                 return this.portField;
@@ -620,7 +602,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int TTL {
             get {
                 return this.tTLField;
@@ -632,7 +613,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public bool AutoStart {
             get {
                 return this.autoStartField;
@@ -670,7 +650,6 @@ namespace OnvifLib.OnvifMedia {
         private string iPv6AddressField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public IPType Type {
             get {
                 return this.typeField;
@@ -682,7 +661,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string IPv4Address {
             get {
                 return this.iPv4AddressField;
@@ -694,7 +672,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string IPv6Address {
             get {
                 return this.iPv6AddressField;
@@ -755,7 +732,6 @@ namespace OnvifLib.OnvifMedia {
         private bool fixedField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
                 return this.nameField;
@@ -767,7 +743,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public VideoSourceConfiguration VideoSourceConfiguration {
             get {
                 return this.videoSourceConfigurationField;
@@ -779,7 +754,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AudioSourceConfiguration AudioSourceConfiguration {
             get {
                 return this.audioSourceConfigurationField;
@@ -791,7 +765,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public VideoEncoderConfiguration VideoEncoderConfiguration {
             get {
                 return this.videoEncoderConfigurationField;
@@ -803,7 +776,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public AudioEncoderConfiguration AudioEncoderConfiguration {
             get {
                 return this.audioEncoderConfigurationField;
@@ -815,7 +787,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public PTZConfiguration PTZConfiguration {
             get {
                 return this.pTZConfigurationField;
@@ -881,7 +852,6 @@ namespace OnvifLib.OnvifMedia {
         private VideoEncoderOptionsExtension extensionField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public FloatRange QualityRange {
             get {
                 return this.qualityRangeField;
@@ -893,7 +863,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public JpegOptions JPEG {
             get {
                 return this.jPEGField;
@@ -905,7 +874,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public Mpeg4Options MPEG4 {
             get {
                 return this.mPEG4Field;
@@ -917,7 +885,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public H264Options H264 {
             get {
                 return this.h264Field;
@@ -929,7 +896,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public VideoEncoderOptionsExtension Extension {
             get {
                 return this.extensionField;
@@ -965,7 +931,6 @@ namespace OnvifLib.OnvifMedia {
         private float maxField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public float Min {
             get {
                 return this.minField;
@@ -977,7 +942,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public float Max {
             get {
                 return this.maxField;
@@ -1013,7 +977,6 @@ namespace OnvifLib.OnvifMedia {
         private int maxField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Min {
             get {
                 return this.minField;
@@ -1025,7 +988,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Max {
             get {
                 return this.maxField;
@@ -1064,7 +1026,7 @@ namespace OnvifLib.OnvifMedia {
         private IntRange encodingIntervalRangeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("ResolutionsAvailable", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ResolutionsAvailable")]
         public VideoResolution[] ResolutionsAvailable {
             get {
                 return this.resolutionsAvailableField;
@@ -1076,7 +1038,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public IntRange FrameRateRange {
             get {
                 return this.frameRateRangeField;
@@ -1088,7 +1049,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public IntRange EncodingIntervalRange {
             get {
                 return this.encodingIntervalRangeField;
@@ -1131,7 +1091,7 @@ namespace OnvifLib.OnvifMedia {
         private Mpeg4Profile[] mpeg4ProfilesSupportedField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("ResolutionsAvailable", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ResolutionsAvailable")]
         public VideoResolution[] ResolutionsAvailable {
             get {
                 return this.resolutionsAvailableField;
@@ -1143,7 +1103,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public IntRange GovLengthRange {
             get {
                 return this.govLengthRangeField;
@@ -1155,7 +1114,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public IntRange FrameRateRange {
             get {
                 return this.frameRateRangeField;
@@ -1167,7 +1125,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public IntRange EncodingIntervalRange {
             get {
                 return this.encodingIntervalRangeField;
@@ -1179,7 +1136,7 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Mpeg4ProfilesSupported", Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute("Mpeg4ProfilesSupported")]
         public Mpeg4Profile[] Mpeg4ProfilesSupported {
             get {
                 return this.mpeg4ProfilesSupportedField;
@@ -1222,7 +1179,7 @@ namespace OnvifLib.OnvifMedia {
         private H264Profile[] h264ProfilesSupportedField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("ResolutionsAvailable", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ResolutionsAvailable")]
         public VideoResolution[] ResolutionsAvailable {
             get {
                 return this.resolutionsAvailableField;
@@ -1234,7 +1191,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public IntRange GovLengthRange {
             get {
                 return this.govLengthRangeField;
@@ -1246,7 +1202,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public IntRange FrameRateRange {
             get {
                 return this.frameRateRangeField;
@@ -1258,7 +1213,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public IntRange EncodingIntervalRange {
             get {
                 return this.encodingIntervalRangeField;
@@ -1270,7 +1224,7 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("H264ProfilesSupported", Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute("H264ProfilesSupported")]
         public H264Profile[] H264ProfilesSupported {
             get {
                 return this.h264ProfilesSupportedField;
@@ -1308,7 +1262,6 @@ namespace OnvifLib.OnvifMedia {
         private H264Options2 h264Field;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public JpegOptions2 JPEG {
             get {
                 return this.jPEGField;
@@ -1320,7 +1273,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public Mpeg4Options2 MPEG4 {
             get {
                 return this.mPEG4Field;
@@ -1332,7 +1284,6 @@ namespace OnvifLib.OnvifMedia {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public H264Options2 H264 {
             get {
                 return this.h264Field;
@@ -1366,7 +1317,6 @@ namespace OnvifLib.OnvifMedia {
         private IntRange bitrateRangeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public IntRange BitrateRange {
             get {
                 return this.bitrateRangeField;
@@ -1389,7 +1339,6 @@ namespace OnvifLib.OnvifMedia {
         private IntRange bitrateRangeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public IntRange BitrateRange {
             get {
                 return this.bitrateRangeField;
@@ -1412,7 +1361,6 @@ namespace OnvifLib.OnvifMedia {
         private IntRange bitrateRangeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public IntRange BitrateRange {
             get {
                 return this.bitrateRangeField;

@@ -1,3 +1,8 @@
+// Data types of the ONVIF schema (http://www.onvif.org/ver10/schema), with only the members this
+// library reads or writes. Their elements carry no Order: the serializer then takes each element
+// by name whatever a camera puts between them, and writes them in the order declared here, which
+// is the schema's.
+
 namespace OnvifLib.OnvifPtz {
     
     
@@ -18,7 +23,6 @@ namespace OnvifLib.OnvifPtz {
         private string tokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
                 return this.nameField;
@@ -30,7 +34,6 @@ namespace OnvifLib.OnvifPtz {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int UseCount {
             get {
                 return this.useCountField;
@@ -42,7 +45,6 @@ namespace OnvifLib.OnvifPtz {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string DefaultContinuousPanTiltVelocitySpace {
             get {
                 return this.defaultContinuousPanTiltVelocitySpaceField;
