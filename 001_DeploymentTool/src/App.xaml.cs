@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using DeploymentTool.Utilities;
+using DeploymentTool.Localization;
 using System.IO;
 
 namespace DeploymentTool
@@ -12,6 +13,7 @@ namespace DeploymentTool
     {
         private void Application_Startup(object sender, StartupEventArgs e)
         {
+            LanguageHelper.Initialize();
             CommandLineArgumentsHelper.ParseCommandLineArguments(e);
 
             Logger.Init("DiscoveryBrowser", Path.GetTempPath(), CommandLineArgumentsHelper.LogLevel);
