@@ -163,6 +163,7 @@ namespace DeploymentTool
                 switch (Connection?.Status)
                 {
                     case ConnectionStatus.Connected:
+                        OperationsManager.GetInstance().SetUpgradeMaximumTaskNumber(Connection.Information.UpgradeMaximumTaskNumber);
                         if (Connection.Information.Interfaces.Any())
                         {
                             NetworkInterfaceDescriptor ifc = Connection.Information.Interfaces.FirstOrDefault(conn => conn.IsPreferred);

@@ -35,7 +35,7 @@ namespace DeploymentTool.Converters
             }
             if (par == "DNS1" || par == "DNS2")
             {
-                return devices?.Any(e => e.CanSetNetwork && e.DHCP != true && e.CanSetDns1 && e.OriginalAdded == false && !e.IsOperationRunning) == true;
+                return devices?.Any(e => e.CanSetNetwork && e.DHCP != true && (par == "DNS1" ? e.CanSetDns1 : e.CanSetDns2) && e.OriginalAdded == false && !e.IsOperationRunning) == true;
             }
             if (par == "MACAddress")
             {

@@ -687,7 +687,7 @@ namespace DeploymentTool.Operations
 
         public bool HasPendingUpgrade()
         {
-           return false;
+           return _operations.Any(op => op.Operations.Any(o => o.Type == OperationType.FirmwareUpgrade && !o.IsCompleted() && !o.isFinishedWithErrors() && !o.IsStopped()));
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace DeploymentTool.Utilities
 
         private static void ParseSingleParameter(string arg)
         {
-            var param = arg.Split(new char[] { '=' });
+            var param = arg.Split(new char[] { '=' }, 2);
             if (param.Length >= 2)
             {
                 var k = param[0].ToLower();

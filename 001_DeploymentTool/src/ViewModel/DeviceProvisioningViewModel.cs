@@ -442,10 +442,7 @@ namespace DeploymentTool.ViewModel
 
             //must be observable to update the statuses!
             ObservableCollection<Device> devicesForUpgrade = new ObservableCollection<Device>();
-            // The full selection is copied here, not only devicesToUpgrade, so every selected
-            // device shows OpeningFirmware while the package is analyzed and is reset to None
-            // afterwards.
-            SelectedDevices.ToList().ForEach(d => devicesForUpgrade.Add(d));
+            devicesToUpgrade.ForEach(d => devicesForUpgrade.Add(d));
 
             string firmwarePath;
             bool filePathValid, isZipFile;
