@@ -44,9 +44,9 @@ namespace DeploymentTool.Layouts
                     // Setting every column width to zero and forcing a layout pass before
                     // switching back to Auto makes the grid measure columns again for the new
                     // data; setting Auto alone leaves the widths sized to the old content.
-                    AddDevicesListViewHLV.Columns.OfType<GridViewColumn>().ToList().ForEach(c => c.Width = 0);
+                    AddDevicesListViewHLV.Columns.OfType<Telerik.Windows.Controls.GridViewColumn>().ToList().ForEach(c => c.Width = 0);
                     AddDevicesListViewHLV.UpdateLayout();
-                    AddDevicesListViewHLV.Columns.OfType<GridViewColumn>().ToList().ForEach(c => c.Width = new GridViewLength(1, GridViewLengthUnitType.Auto));
+                    AddDevicesListViewHLV.Columns.OfType<Telerik.Windows.Controls.GridViewColumn>().ToList().ForEach(c => c.Width = new GridViewLength(1, GridViewLengthUnitType.Auto));
                     break;
             }
         }

@@ -1,0 +1,221 @@
+// Stand-in for Telerik UI for WPF, written from the program's calls: buttons, menus, tabs, combo
+// box, slider, numeric up-down and watermark text box, each the standard WPF control beneath it
+// with the events in the form the program's handlers take.
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace Telerik.Windows
+{
+    public delegate void RadRoutedEventHandler(object sender, RadRoutedEventArgs e);
+
+    public class RadRoutedEventArgs : RoutedEventArgs
+    {
+        public RadRoutedEventArgs(RoutedEvent routedEvent, object source) : base(routedEvent, source)
+        {
+        }
+    }
+}
+
+namespace Telerik.Windows.Controls
+{
+    public class RadButton : Button
+    {
+    }
+
+    public class RadMenu : Menu
+    {
+    }
+
+    /// <summary>
+    /// A menu item whose Click hands RadRoutedEventArgs to its handlers.
+    /// </summary>
+    public class RadMenuItem : MenuItem
+    {
+        public new event RadRoutedEventHandler Click;
+
+        protected override void OnClick()
+        {
+            base.OnClick();
+            Click?.Invoke(this, new RadRoutedEventArgs(MenuItem.ClickEvent, this));
+        }
+    }
+
+    public class RadSelectionChangedEventArgs : SelectionChangedEventArgs
+    {
+        public RadSelectionChangedEventArgs(RoutedEvent id, System.Collections.IList removedItems, System.Collections.IList addedItems) : base(id, removedItems, addedItems)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A tab control whose SelectionChanged reports only its own tab changes, not those bubbling
+    /// up from selectors inside its tabs.
+    /// </summary>
+    public class RadTabControl : TabControl
+    {
+        public new event EventHandler<RadSelectionChangedEventArgs> SelectionChanged;
+
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            SelectionChanged?.Invoke(this, new RadSelectionChangedEventArgs(e.RoutedEvent, e.RemovedItems, e.AddedItems));
+        }
+    }
+
+    public class RadTabItem : TabItem
+    {
+    }
+
+    public class RadComboBox : ComboBox
+    {
+    }
+
+    public class RadSlider : Slider
+    {
+    }
+
+    public class RadRangeBaseValueChangedEventArgs : RoutedPropertyChangedEventArgs<double?>
+    {
+        public RadRangeBaseValueChangedEventArgs(double? oldValue, double? newValue) : base(oldValue, newValue)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A text box holding a number between Minimum and Maximum, or no number (then it shows
+    /// NullValue). Typed text is taken on Enter or when focus leaves; the arrow keys and the
+    /// mouse wheel step the value by one.
+    /// </summary>
+    public class RadNumericUpDown : TextBox
+    {
+        public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register(nameof(Minimum), typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(0.0, OnRangeChanged));
+        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register(nameof(Maximum), typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(100.0, OnRangeChanged, CoerceMaximum));
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(double?), typeof(RadNumericUpDown), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged, CoerceValue));
+        public static readonly DependencyProperty NullValueProperty = DependencyProperty.Register(nameof(NullValue), typeof(string), typeof(RadNumericUpDown), new PropertyMetadata(string.Empty, (d, e) => ((RadNumericUpDown)d).ShowValue()));
+
+        public double Minimum
+        {
+            get => (double)GetValue(MinimumProperty);
+            set => SetValue(MinimumProperty, value);
+        }
+
+        public double Maximum
+        {
+            get => (double)GetValue(MaximumProperty);
+            set => SetValue(MaximumProperty, value);
+        }
+
+        public double? Value
+        {
+            get => (double?)GetValue(ValueProperty);
+            set => SetValue(ValueProperty, value);
+        }
+
+        public string NullValue
+        {
+            get => (string)GetValue(NullValueProperty);
+            set => SetValue(NullValueProperty, value);
+        }
+
+        public event EventHandler<RadRangeBaseValueChangedEventArgs> ValueChanged;
+
+        private static void OnRangeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            d.CoerceValue(MaximumProperty);
+            d.CoerceValue(ValueProperty);
+        }
+
+        private static object CoerceMaximum(DependencyObject d, object value)
+        {
+            return Math.Max((double)value, ((RadNumericUpDown)d).Minimum);
+        }
+
+        private static object CoerceValue(DependencyObject d, object value)
+        {
+            var upDown = (RadNumericUpDown)d;
+            return value == null ? null : (object)Math.Min(Math.Max((double)value, upDown.Minimum), upDown.Maximum);
+        }
+
+        private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var upDown = (RadNumericUpDown)d;
+            upDown.ShowValue();
+            upDown.ValueChanged?.Invoke(upDown, new RadRangeBaseValueChangedEventArgs((double?)e.OldValue, (double?)e.NewValue));
+        }
+
+        private void ShowValue()
+        {
+            Text = Value.HasValue ? Value.Value.ToString(CultureInfo.CurrentCulture) : NullValue;
+        }
+
+        /// <summary>
+        /// Takes the typed text as the value: empty text clears it, text that is no number is
+        /// put back to the value shown before.
+        /// </summary>
+        private void TakeText()
+        {
+            if (string.IsNullOrWhiteSpace(Text) || Text == NullValue)
+            {
+                Value = null;
+            }
+            else if (double.TryParse(Text, NumberStyles.Float, CultureInfo.CurrentCulture, out double typed))
+            {
+                Value = typed;
+            }
+            ShowValue();
+        }
+
+        private void Step(double change)
+        {
+            TakeText();
+            Value = (Value ?? Minimum) + change;
+        }
+
+        protected override void OnPreviewKeyDown(KeyEventArgs e)
+        {
+            base.OnPreviewKeyDown(e);
+            if (!IsReadOnly && (e.Key == Key.Up || e.Key == Key.Down))
+            {
+                Step(e.Key == Key.Up ? 1 : -1);
+                e.Handled = true;
+            }
+            else if (e.Key == Key.Enter)
+            {
+                TakeText();
+            }
+        }
+
+        protected override void OnMouseWheel(MouseWheelEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (!IsReadOnly && IsKeyboardFocusWithin)
+            {
+                Step(Math.Sign(e.Delta));
+                e.Handled = true;
+            }
+        }
+
+        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        {
+            base.OnLostKeyboardFocus(e);
+            TakeText();
+        }
+    }
+
+    /// <summary>
+    /// A text box that shows WatermarkContent, greyed, while it is empty.
+    /// </summary>
+    public class RadWatermarkTextBox : TextBox
+    {
+        public static readonly DependencyProperty WatermarkContentProperty = DependencyProperty.Register(nameof(WatermarkContent), typeof(object), typeof(RadWatermarkTextBox));
+
+        public object WatermarkContent
+        {
+            get => GetValue(WatermarkContentProperty);
+            set => SetValue(WatermarkContentProperty, value);
+        }
+    }
+}
