@@ -5,7 +5,11 @@ using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Documents;
 using System.Windows.Input;
+using System.Windows.Media;
 
 namespace Telerik.Windows
 {
@@ -86,11 +90,16 @@ namespace Telerik.Windows.Controls
 
     /// <summary>
     /// A text box holding a number between Minimum and Maximum, or no number (then it shows
-    /// NullValue). Typed text is taken on Enter or when focus leaves; the arrow keys and the
-    /// mouse wheel step the value by one.
+    /// NullValue). Typed text is taken on Enter or when focus leaves; the spin buttons of its
+    /// template (Themes/Generic.xaml), the arrow keys and the mouse wheel step the value by one.
     /// </summary>
     public class RadNumericUpDown : TextBox
     {
+        static RadNumericUpDown()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(RadNumericUpDown), new FrameworkPropertyMetadata(typeof(RadNumericUpDown)));
+        }
+
         public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register(nameof(Minimum), typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(0.0, OnRangeChanged));
         public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register(nameof(Maximum), typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(100.0, OnRangeChanged, CoerceMaximum));
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(double?), typeof(RadNumericUpDown), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged, CoerceValue));
@@ -170,14 +179,31 @@ namespace Telerik.Windows.Controls
 
         private void Step(double change)
         {
+            if (IsReadOnly)
+            {
+                return;
+            }
             TakeText();
             Value = (Value ?? Minimum) + change;
+        }
+
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            if (GetTemplateChild("PART_IncreaseButton") is ButtonBase increase)
+            {
+                increase.Click += (s, e) => Step(1);
+            }
+            if (GetTemplateChild("PART_DecreaseButton") is ButtonBase decrease)
+            {
+                decrease.Click += (s, e) => Step(-1);
+            }
         }
 
         protected override void OnPreviewKeyDown(KeyEventArgs e)
         {
             base.OnPreviewKeyDown(e);
-            if (!IsReadOnly && (e.Key == Key.Up || e.Key == Key.Down))
+            if (e.Key == Key.Up || e.Key == Key.Down)
             {
                 Step(e.Key == Key.Up ? 1 : -1);
                 e.Handled = true;
@@ -191,7 +217,7 @@ namespace Telerik.Windows.Controls
         protected override void OnMouseWheel(MouseWheelEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (!IsReadOnly && IsKeyboardFocusWithin)
+            if (IsKeyboardFocusWithin)
             {
                 Step(Math.Sign(e.Delta));
                 e.Handled = true;
@@ -206,16 +232,88 @@ namespace Telerik.Windows.Controls
     }
 
     /// <summary>
-    /// A text box that shows WatermarkContent, greyed, while it is empty.
+    /// A text box that shows WatermarkContent, dimmed, over itself while its text is empty.
     /// </summary>
     public class RadWatermarkTextBox : TextBox
     {
-        public static readonly DependencyProperty WatermarkContentProperty = DependencyProperty.Register(nameof(WatermarkContent), typeof(object), typeof(RadWatermarkTextBox));
+        public static readonly DependencyProperty WatermarkContentProperty = DependencyProperty.Register(nameof(WatermarkContent), typeof(object), typeof(RadWatermarkTextBox), new PropertyMetadata(null, (d, e) => ((RadWatermarkTextBox)d).ShowWatermark()));
+
+        private WatermarkAdorner watermark;
+
+        public RadWatermarkTextBox()
+        {
+            Loaded += (s, e) => ShowWatermark();
+            Unloaded += (s, e) => HideWatermark();
+        }
 
         public object WatermarkContent
         {
             get => GetValue(WatermarkContentProperty);
             set => SetValue(WatermarkContentProperty, value);
+        }
+
+        protected override void OnTextChanged(TextChangedEventArgs e)
+        {
+            base.OnTextChanged(e);
+            ShowWatermark();
+        }
+
+        private void ShowWatermark()
+        {
+            if (!string.IsNullOrEmpty(Text) || WatermarkContent == null || !IsLoaded)
+            {
+                HideWatermark();
+            }
+            else if (watermark == null)
+            {
+                var layer = AdornerLayer.GetAdornerLayer(this);
+                if (layer != null)
+                {
+                    watermark = new WatermarkAdorner(this);
+                    layer.Add(watermark);
+                }
+            }
+        }
+
+        private void HideWatermark()
+        {
+            if (watermark != null)
+            {
+                (VisualTreeHelper.GetParent(watermark) as AdornerLayer)?.Remove(watermark);
+                watermark = null;
+            }
+        }
+
+        private class WatermarkAdorner : Adorner
+        {
+            private readonly ContentPresenter presenter;
+
+            public WatermarkAdorner(RadWatermarkTextBox box) : base(box)
+            {
+                IsHitTestVisible = false;
+                presenter = new ContentPresenter { Opacity = 0.5, VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(box.Padding.Left + box.BorderThickness.Left + 2, 0, 0, 0) };
+                presenter.SetBinding(ContentPresenter.ContentProperty, new Binding(nameof(WatermarkContent)) { Source = box });
+                AddVisualChild(presenter);
+            }
+
+            protected override int VisualChildrenCount => 1;
+
+            protected override Visual GetVisualChild(int index)
+            {
+                return presenter;
+            }
+
+            protected override Size MeasureOverride(Size constraint)
+            {
+                presenter.Measure(constraint);
+                return AdornedElement.RenderSize;
+            }
+
+            protected override Size ArrangeOverride(Size finalSize)
+            {
+                presenter.Arrange(new Rect(finalSize));
+                return finalSize;
+            }
         }
     }
 }

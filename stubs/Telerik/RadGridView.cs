@@ -34,6 +34,15 @@ namespace Telerik.Windows.Controls
         private bool syncingColumns;
         private bool syncingSelection;
 
+        /// <summary>
+        /// The grid shows only the items it is given: no new-item row, and Delete removes none.
+        /// </summary>
+        static RadGridView()
+        {
+            CanUserAddRowsProperty.OverrideMetadata(typeof(RadGridView), new FrameworkPropertyMetadata(false));
+            CanUserDeleteRowsProperty.OverrideMetadata(typeof(RadGridView), new FrameworkPropertyMetadata(false));
+        }
+
         public RadGridView()
         {
             Columns.CollectionChanged += (s, e) => SyncColumns(true);
@@ -165,6 +174,8 @@ namespace Telerik.Windows.Controls
         private void ApplyFilters()
         {
             var descriptors = FilterDescriptors.ToList();
+            // A view refuses a new filter while a row is being edited.
+            CommitEdit(DataGridEditingUnit.Row, true);
             Items.Filter = descriptors.Count == 0 ? (Predicate<object>)null : item => descriptors.All(d => d.SatisfiesFilter(item));
             Filtered?.Invoke(this, new GridViewFilteredEventArgs());
         }
