@@ -244,6 +244,7 @@ namespace Telerik.Windows.Controls
         {
             Loaded += (s, e) => ShowWatermark();
             Unloaded += (s, e) => HideWatermark();
+            IsVisibleChanged += (s, e) => ShowWatermark();
         }
 
         public object WatermarkContent
@@ -260,7 +261,7 @@ namespace Telerik.Windows.Controls
 
         private void ShowWatermark()
         {
-            if (!string.IsNullOrEmpty(Text) || WatermarkContent == null || !IsLoaded)
+            if (!string.IsNullOrEmpty(Text) || WatermarkContent == null || !IsLoaded || !IsVisible)
             {
                 HideWatermark();
             }

@@ -65,11 +65,13 @@ namespace Telerik.Windows.Controls
 
     /// <summary>
     /// A column showing the member DataMemberBinding names, as text or through CellTemplate;
-    /// edited in a text box unless read-only or templated.
+    /// edited in a text box unless read-only. A templated column is never put in edit mode: the
+    /// controls of its template edit the item themselves.
     /// </summary>
     public class GridViewDataColumn : GridViewColumn
     {
         private Binding dataMemberBinding;
+        private DataTemplate cellTemplate;
 
         public Binding DataMemberBinding
         {
@@ -79,10 +81,24 @@ namespace Telerik.Windows.Controls
                 dataMemberBinding = value;
                 SortMemberPath = value?.Path?.Path;
                 UniqueName = UniqueName ?? value?.Path?.Path;
+                CoerceValue(IsReadOnlyProperty);
             }
         }
 
-        public DataTemplate CellTemplate { get; set; }
+        public DataTemplate CellTemplate
+        {
+            get => cellTemplate;
+            set
+            {
+                cellTemplate = value;
+                CoerceValue(IsReadOnlyProperty);
+            }
+        }
+
+        protected override bool OnCoerceIsReadOnly(bool baseValue)
+        {
+            return base.OnCoerceIsReadOnly(baseValue) || CellTemplate != null || DataMemberBinding == null;
+        }
 
         internal override object GetValue(object item)
         {
@@ -107,10 +123,6 @@ namespace Telerik.Windows.Controls
 
         protected override FrameworkElement GenerateEditingElement(DataGridCell cell, object dataItem)
         {
-            if (CellTemplate != null || DataMemberBinding == null)
-            {
-                return GenerateElement(cell, dataItem);
-            }
             var box = new TextBox();
             box.SetBinding(TextBox.TextProperty, DataMemberBinding);
             return box;
