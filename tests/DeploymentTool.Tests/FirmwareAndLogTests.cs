@@ -19,17 +19,17 @@ namespace DeploymentTool.Tests
         }
 
         [Fact]
-        public async Task BrokenOrEscapingPackage_IsRefused_AndWritesNothingOutside()
+        public async Task BrokenOrEscapingPackage_IsRefused_BeforeAnythingIsExtracted()
         {
             var notZip = Path.Combine(T.Dir, "fw.zip");
             File.WriteAllText(notZip, "not a zip");
             Assert.Null(await Utils.AnalyzeFirmwarePackage(notZip));
 
-            var outside = Path.Combine(Path.GetTempPath(), "DiscoveryBrowser_upgradeFiles", "escaped-" + Environment.ProcessId);
-            var evil = Zip("evil.zip", ("upgrade.xml", "<upgrade><filename>fw.bin</filename><version>2</version></upgrade>"),
-                ("../escaped-" + Environment.ProcessId, "x"));
+            var escaped = "escaped-" + Environment.ProcessId;
+            var evil = Zip("evil.zip", ("upgrade.xml", "<upgrade><filename>fw.bin</filename><version>2</version></upgrade>"), ("../" + escaped, "x"));
             Assert.Null(await Utils.AnalyzeFirmwarePackage(evil));
-            Assert.False(File.Exists(outside));
+            var root = Path.Combine(Path.GetTempPath(), "DiscoveryBrowser_upgradeFiles");
+            Assert.Empty(Directory.GetFiles(root, escaped, SearchOption.AllDirectories));
         }
 
         [Fact]
