@@ -394,9 +394,7 @@ namespace OnvifLib
           {
             itemValues.Add(e.ConfigurationTokenAndNames.FirstOrDefault(ee => ee.Item1 == token));
           }
-          // Distinct here returns a new sequence that is discarded, so itemValues keeps one entry
-          // per selected profile.
-          itemValues.Distinct();
+          itemValues = itemValues.Distinct().ToList();
 
           // Only one item with one token
           if (itemValues.Count == 1 && itemValues.First() != null && itemValues.First().Item1 != itemValues.First().Item2)

@@ -288,15 +288,15 @@ namespace OnvifLib
                             // The limits depend on the encoding chosen just above, so these checks
                             // must run after the switch. Each value outside the new option range
                             // is reset to that range's minimum.
-                            if (!(BitrateLimit > BitrateLimitOptions.Item1 && BitrateLimit < BitrateLimitOptions.Item2))
+                            if (!(BitrateLimit >= BitrateLimitOptions.Item1 && BitrateLimit <= BitrateLimitOptions.Item2))
                             {
                                 BitrateLimit = BitrateLimitOptions.Item1;
                             }
-                            if (!(FrameRateLimit > FrameRateLimitOptions.Item1 && FrameRateLimit < FrameRateLimitOptions.Item2))
+                            if (!(FrameRateLimit >= FrameRateLimitOptions.Item1 && FrameRateLimit <= FrameRateLimitOptions.Item2))
                             {
                                 FrameRateLimit = FrameRateLimitOptions.Item1;
                             }
-                            if (!(EncodingInterval > EncodingIntervalOptions.Item1 && EncodingInterval < EncodingIntervalOptions.Item2))
+                            if (!(EncodingInterval >= EncodingIntervalOptions.Item1 && EncodingInterval <= EncodingIntervalOptions.Item2))
                             {
                                 EncodingInterval = EncodingIntervalOptions.Item1;
                             }
