@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Threading;
 using DeploymentTool.Connection;
 using DeploymentTool.Localization;
-using DeploymentTool.Model;
 using DeploymentTool.Utilities;
 using DeploymentTool.ViewModel;
 
@@ -688,7 +687,7 @@ namespace DeploymentTool.Operations
 
         public bool HasPendingUpgrade()
         {
-           return false;
+           return _operations.Any(op => op.Operations.Any(o => o.Type == OperationType.FirmwareUpgrade && !o.IsCompleted() && !o.isFinishedWithErrors() && !o.IsStopped()));
         }
 
         /// <summary>
