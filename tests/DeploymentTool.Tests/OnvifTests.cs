@@ -4,6 +4,7 @@ using CameraConfigurators.Common;
 using OnvifLib;
 using Xunit;
 using Camera = OnvifCamera.Camera;
+using Media = OnvifLib.OnvifMedia;
 using OnvifDevice = OnvifLib.Device;
 
 namespace DeploymentTool.Tests
@@ -120,7 +121,7 @@ namespace DeploymentTool.Tests
         }
 
         [Fact]
-        public void Update_DropsUnsavedEdits()
+        public async Task Update_DropsUnsavedEdits()
         {
             var d = Load();
             var main = d.Information.Profiles[0];
@@ -128,7 +129,7 @@ namespace DeploymentTool.Tests
             var reloaded = new TaskCompletionSource<bool>();
             d.DeviceLoaded += (s, ok) => reloaded.TrySetResult(ok);
             main.DeviceInfo.Reload();
-            Assert.True(reloaded.Task.Wait(30000) && reloaded.Task.Result);
+            Assert.True(await reloaded.Task.WaitAsync(TimeSpan.FromSeconds(30)));
             Assert.Equal(2, d.Information.Profiles.Count);
             Assert.Equal(("1920x1080", false), (d.Information.Profiles[0].Resolution, d.Information.Profiles[0].Changed));
         }
@@ -167,6 +168,28 @@ namespace DeploymentTool.Tests
 
             cam.ClockOffset = TimeSpan.FromHours(-3);
             Assert.True(Load().Loaded);
+        }
+   
+        [Fact]
+        public void Options_OnlyInTheExtension_AreOffered_WithADefaultBitrateRange()
+        {
+            var range = new Media.IntRange { Min = 1, Max = 25 };
+            var options = new Media.VideoEncoderConfigurationOptions
+            {
+                H264 = new Media.H264Options { FrameRateRange = range },
+                Extension = new Media.VideoEncoderOptionsExtension
+                {
+                    JPEG = new Media.JpegOptions2 { ResolutionsAvailable = new[] { new Media.VideoResolution { Width = 640, Height = 480 } },
+                        FrameRateRange = range, BitrateRange = new Media.IntRange { Min = 64, Max = 2048 } },
+                },
+            };
+            Assert.Equal(new[] { "H.264", "JPEG" }, options.ToEncodingStrings());
+            Assert.Equal(new[] { "640x480" }, options.ToResolutionStrings("JPEG"));
+            Assert.Equal(Tuple.Create(64, 2048), options.ToBitrateLimitInts("JPEG"));
+            Assert.Equal(Tuple.Create(0, 300000), options.ToBitrateLimitInts("H.264"));
+            Assert.Equal(Tuple.Create(int.MinValue, int.MinValue), options.ToFrameRateLimitInts("H264"));
+            Assert.Equal((10, 30), (new Media.VideoRateControl { FrameRateLimit = 30, EncodingInterval = 3 }.ToFrameRate(),
+                new Media.VideoRateControl { FrameRateLimit = 30, EncodingInterval = 0 }.ToFrameRate()));
         }
     }
 }
