@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using DeploymentTool.Connection;
 using DeploymentTool.Utilities;
+using DeploymentTool.ViewModel;
 using Xunit;
 
 namespace DeploymentTool.Tests
@@ -72,19 +73,26 @@ namespace DeploymentTool.Tests
         }
 
         [Fact]
-        public void DuplicatedIp_BlocksSave_OnlyWhenIpOrDhcpWasChanged()
+        public void DuplicatedIp_IsMarked_AndBlocksSaveOnlyOfTheDeviceMovedOntoIt()
         {
-            var d = T.Dev();
-            d.IsIpAddressDuplicated = true;
-            d.Name = "other";
-            Assert.True(d.IsSavable);
-            d.DHCP = true;
-            Assert.False(d.IsSavable);
-            d.DHCP = false;
-            d.IpAddress = "10.0.0.9";
-            Assert.False(d.IsSavable);
-            d.IsIpAddressDuplicated = false;
-            Assert.True(d.IsSavable);
+            var (a, b, c) = (T.Dev(), T.Dev("0011223344BB", "10.0.0.6"), T.Dev("0011223344CC", "10.0.0.7"));
+            var vm = T.Bare<DeviceProvisioningViewModel>(("_discoveryVm", T.Bare<DiscoveryViewModel>(("_Devices", new ObservableCollection<Device> { a, b, c }))));
+            void Mark() => T.Call(vm, "MarkAllDuplicatedIp");
+
+            b.IpAddress = "10.0.0.5";
+            Mark();
+            Assert.Equal(new[] { true, true, false }, new[] { a, b, c }.Select(d => d.IsIpAddressDuplicated));
+            Assert.True(a.IsSavable);
+            Assert.False(b.IsSavable);
+
+            b.DHCP = true;
+            Mark();
+            Assert.False(a.IsIpAddressDuplicated || b.IsIpAddressDuplicated);
+            Assert.True(b.IsSavable);
+
+            b.RestoreOriginalValues();
+            Mark();
+            Assert.DoesNotContain(new[] { a, b, c }, d => d.IsIpAddressDuplicated);
         }
 
         [Fact]
