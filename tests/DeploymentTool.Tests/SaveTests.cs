@@ -119,6 +119,22 @@ namespace DeploymentTool.Tests
         }
 
         [Fact]
+        public void Closing_WarnsWhileAnUploadIsPending()
+        {
+            var save = new SaveOperation(Changed(d => d.FirmwareFilePath = "fw.zip"), null);
+            var m = T.Manager(save);
+            Assert.True(m.HasPendingUpgrade());
+            save.Operations[0].Start();
+            Assert.True(m.HasPendingUpgrade());
+            save.Operations[0].SetCompleted();
+            Assert.False(m.HasPendingUpgrade());
+
+            var aborted = new SaveOperation(Changed(d => d.FirmwareFilePath = "fw.zip"), null);
+            aborted.Abort();
+            Assert.False(T.Manager(aborted, new SaveOperation(Changed(d => d.Name = "x"), null)).HasPendingUpgrade());
+        }
+
+        [Fact]
         public void SetAddress_Parameters_NameTheDeviceByItsOldValues()
         {
             var d = Changed(d => { d.IpAddress = "10.0.0.9"; d.MACAddress = "00:11:22:33:44:cc"; d.Gateway = ""; });
