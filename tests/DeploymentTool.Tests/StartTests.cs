@@ -20,8 +20,9 @@ namespace DeploymentTool.Tests
         {
             try
             {
-                Parse("IP=10.1.2.3", "odcid=cam7", "loglevel=3", "maxupg=4", "savetimeout=5", "hysteresis=0", "fullcontrol=yes", "noequals");
+                Parse("IP=10.1.2.3", "odcid=cam7", "loglevel=3", "maxupg=4", "savetimeout=5", "hysteresis=0", "fullcontrol=yes", "noequals", "sessionid=c2Vzcw==");
                 Assert.True(Args.IsRemoteConnection);
+                Assert.Equal("c2Vzcw==", Args.SessionId);
                 Assert.Equal(("10.1.2.3", "cam7", LogLevels.Error, 4, 5, 2, false),
                     (Args.Ip, Args.OnvifId, Args.LogLevel, Args.MaxUpgrades, Args.SaveTimeoutTimer, Args.NHysteresis, Args.FullControl));
                 Parse("loglevel=9", "maxupg=-1", "savetimeout=x");
