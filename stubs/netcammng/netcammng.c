@@ -7,7 +7,10 @@
  *                    variable NETCAMMNG_DEVICES, passed through as they are (empty list without it)
  *   Blink         -> 200 when a device of the file has the MAC, else 404
  *   SetAddress    -> 200 after writing the new name, address, mask, gateway, DNS, DHCP and MAC into
- *                    that device's entry of the file, so the next Scan finds it changed; else 404
+ *                    that device's entry of the file, so the next Scan finds it changed; else 404.
+ *                    NEWMAC naming the entry's own MAC (same twelve hex digits, any separators and
+ *                    case) leaves MACaddress as it is; another MAC is stored as twelve upper-case hex
+ *                    digits with no separators, the form the plug-in lists MACs in
  *   UpgradeStart  -> 200 {"upgradeGuid":"..."} made up here; the post data is the first chunk
  *   UpgradeChunk  -> 200 while the GUID is known; the final chunk closes the session, and a total
  *                    size other than the announced filesize gives 400 {"error":"invalid_file"}
@@ -272,6 +275,16 @@ static int Scan(char *content, int contentLength, int *httpStatus)
     return retVal;
 }
 
+/* Keeps the hex digits of a MAC, upper case, the form the plug-in lists MACs in (in place is fine). */
+static void MacDigits(const char *mac, char *buffer, size_t size)
+{
+    size_t n = 0;
+    for (; *mac && n + 1 < size; mac++)
+        if (isxdigit((unsigned char)*mac))
+            buffer[n++] = (char)toupper((unsigned char)*mac);
+    buffer[n] = 0;
+}
+
 /* Blink only checks the device is there; SetAddress also writes the new settings into its entry. */
 static int DeviceCommand(const char *params, int setAddress, char *content, int contentLength, int *httpStatus)
 {
@@ -279,7 +292,7 @@ static int DeviceCommand(const char *params, int setAddress, char *content, int 
         { "Name", "DeviceName" }, { "IP", "IP" }, { "SubnetMask", "Netmask" }, { "Gateway", "Gateway" },
         { "DNS1", "DNS1" }, { "DNS2", "DNS2" }, { "NEWMAC", "MACaddress" } };
     const char *path = getenv(DEVICES_VARIABLE), *array, *arrayEnd, *device, *deviceEnd;
-    char mac[64], value[512], quoted[1100];
+    char mac[64], own[64], value[512], quoted[1100];
     char *text, *entry;
     size_t i;
     FILE *f;
@@ -300,6 +313,12 @@ static int DeviceCommand(const char *params, int setAddress, char *content, int 
             if (GetString(params, Fields[i][0], value, sizeof value) && (*value || i < 6))
             {
                 char *changed;
+                if (i == 6)
+                {
+                    MacDigits(value, value, sizeof value);
+                    if (GetString(entry, "MACaddress", own, sizeof own) && (MacDigits(own, own, sizeof own), strcmp(own, value) == 0))
+                        continue;
+                }
                 Quote(value, quoted, sizeof quoted);
                 changed = SetMember(entry, strlen(entry), Fields[i][1], quoted);
                 free(entry);
