@@ -23,18 +23,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class GetDeviceInformationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public GetDeviceInformationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GetDeviceInformationResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((GetDeviceInformationResponse)(this.results[0]));
-            }
         }
     }
     
@@ -51,18 +41,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class GetSystemDateAndTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public GetSystemDateAndTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GetSystemDateAndTimeResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((GetSystemDateAndTimeResponse)(this.results[0]));
-            }
         }
     }
     
@@ -232,18 +212,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class GetDot11StatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public GetDot11StatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GetDot11StatusResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((GetDot11StatusResponse)(this.results[0]));
-            }
         }
     }
     
@@ -251,18 +221,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ScanAvailableDot11NetworksCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public ScanAvailableDot11NetworksCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public ScanAvailableDot11NetworksResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((ScanAvailableDot11NetworksResponse)(this.results[0]));
-            }
         }
     }
     
@@ -270,18 +230,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class GetSystemUrisCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public GetSystemUrisCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GetSystemUrisResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((GetSystemUrisResponse)(this.results[0]));
-            }
         }
     }
     
@@ -289,18 +239,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class StartFirmwareUpgradeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public StartFirmwareUpgradeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public StartFirmwareUpgradeResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((StartFirmwareUpgradeResponse)(this.results[0]));
-            }
         }
     }
     
@@ -308,18 +248,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class StartSystemRestoreCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public StartSystemRestoreCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public StartSystemRestoreResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((StartSystemRestoreResponse)(this.results[0]));
-            }
         }
     }
     
@@ -327,18 +257,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class GetStorageConfigurationsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public GetStorageConfigurationsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GetStorageConfigurationsResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((GetStorageConfigurationsResponse)(this.results[0]));
-            }
         }
     }
     
@@ -346,18 +266,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class CreateStorageConfigurationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public CreateStorageConfigurationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CreateStorageConfigurationResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((CreateStorageConfigurationResponse)(this.results[0]));
-            }
         }
     }
     
@@ -365,18 +275,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class GetStorageConfigurationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public GetStorageConfigurationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GetStorageConfigurationResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((GetStorageConfigurationResponse)(this.results[0]));
-            }
         }
     }
     
@@ -384,18 +284,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SetStorageConfigurationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public SetStorageConfigurationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public SetStorageConfigurationResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((SetStorageConfigurationResponse)(this.results[0]));
-            }
         }
     }
     
@@ -403,18 +293,8 @@ namespace OnvifLib.OnvifDevice {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class DeleteStorageConfigurationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         public DeleteStorageConfigurationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public DeleteStorageConfigurationResponse Result {
-            get {
-                base.RaiseExceptionIfNecessary();
-                return ((DeleteStorageConfigurationResponse)(this.results[0]));
-            }
         }
     }
 }

@@ -22,10 +22,6 @@ namespace OnvifLib.OnvifDevice {
         
         public GetSystemDateAndTimeResponse() {
         }
-        
-        public GetSystemDateAndTimeResponse(OnvifLib.OnvifDevice.SystemDateTime SystemDateAndTime) {
-            this.SystemDateAndTime = SystemDateAndTime;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -56,10 +52,6 @@ namespace OnvifLib.OnvifDevice {
         public OnvifLib.OnvifDevice.DeviceCapabilities Capabilities;
         
         public GetCapabilitiesResponse() {
-        }
-        
-        public GetCapabilitiesResponse(OnvifLib.OnvifDevice.DeviceCapabilities Capabilities) {
-            this.Capabilities = Capabilities;
         }
     }
     
@@ -96,14 +88,6 @@ namespace OnvifLib.OnvifDevice {
         
         public GetDeviceInformationResponse() {
         }
-        
-        public GetDeviceInformationResponse(string Manufacturer, string Model, string FirmwareVersion, string SerialNumber, string HardwareId) {
-            this.Manufacturer = Manufacturer;
-            this.Model = Model;
-            this.FirmwareVersion = FirmwareVersion;
-            this.SerialNumber = SerialNumber;
-            this.HardwareId = HardwareId;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -112,14 +96,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDot11Status", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class GetDot11StatusRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string InterfaceToken;
-        
         public GetDot11StatusRequest() {
-        }
-        
-        public GetDot11StatusRequest(string InterfaceToken) {
-            this.InterfaceToken = InterfaceToken;
         }
     }
     
@@ -139,14 +116,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="ScanAvailableDot11Networks", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class ScanAvailableDot11NetworksRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string InterfaceToken;
-        
         public ScanAvailableDot11NetworksRequest() {
-        }
-        
-        public ScanAvailableDot11NetworksRequest(string InterfaceToken) {
-            this.InterfaceToken = InterfaceToken;
         }
     }
     
@@ -196,22 +166,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="StartFirmwareUpgradeResponse", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class StartFirmwareUpgradeResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string UploadUri;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=1)]
-        public string UploadDelay;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=2)]
-        public string ExpectedDownTime;
-        
         public StartFirmwareUpgradeResponse() {
-        }
-        
-        public StartFirmwareUpgradeResponse(string UploadUri, string UploadDelay, string ExpectedDownTime) {
-            this.UploadUri = UploadUri;
-            this.UploadDelay = UploadDelay;
-            this.ExpectedDownTime = ExpectedDownTime;
         }
     }
     
@@ -231,18 +186,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="StartSystemRestoreResponse", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class StartSystemRestoreResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string UploadUri;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=1)]
-        public string ExpectedDownTime;
-        
         public StartSystemRestoreResponse() {
-        }
-        
-        public StartSystemRestoreResponse(string UploadUri, string ExpectedDownTime) {
-            this.UploadUri = UploadUri;
-            this.ExpectedDownTime = ExpectedDownTime;
         }
     }
     
@@ -282,14 +226,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateStorageConfigurationResponse", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class CreateStorageConfigurationResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string Token;
-        
         public CreateStorageConfigurationResponse() {
-        }
-        
-        public CreateStorageConfigurationResponse(string Token) {
-            this.Token = Token;
         }
     }
     
@@ -299,14 +236,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetStorageConfiguration", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class GetStorageConfigurationRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string Token;
-        
         public GetStorageConfigurationRequest() {
-        }
-        
-        public GetStorageConfigurationRequest(string Token) {
-            this.Token = Token;
         }
     }
     
@@ -346,14 +276,7 @@ namespace OnvifLib.OnvifDevice {
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteStorageConfiguration", WrapperNamespace="http://www.onvif.org/ver10/device/wsdl", IsWrapped=true)]
     public partial class DeleteStorageConfigurationRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
-        public string Token;
-        
         public DeleteStorageConfigurationRequest() {
-        }
-        
-        public DeleteStorageConfigurationRequest(string Token) {
-            this.Token = Token;
         }
     }
     

@@ -23,10 +23,6 @@ namespace OnvifLib.OnvifMedia {
         
         public GetProfilesResponse() {
         }
-        
-        public GetProfilesResponse(OnvifLib.OnvifMedia.Profile[] Profiles) {
-            this.Profiles = Profiles;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -40,10 +36,6 @@ namespace OnvifLib.OnvifMedia {
         
         public GetProfileRequest() {
         }
-        
-        public GetProfileRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -56,10 +48,6 @@ namespace OnvifLib.OnvifMedia {
         public OnvifLib.OnvifMedia.Profile Profile;
         
         public GetProfileResponse() {
-        }
-        
-        public GetProfileResponse(OnvifLib.OnvifMedia.Profile Profile) {
-            this.Profile = Profile;
         }
     }
     
@@ -77,11 +65,6 @@ namespace OnvifLib.OnvifMedia {
         
         public CreateProfileRequest() {
         }
-        
-        public CreateProfileRequest(string Name, string Token) {
-            this.Name = Name;
-            this.Token = Token;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -95,10 +78,6 @@ namespace OnvifLib.OnvifMedia {
         
         public CreateProfileResponse() {
         }
-        
-        public CreateProfileResponse(OnvifLib.OnvifMedia.Profile Profile) {
-            this.Profile = Profile;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -111,10 +90,6 @@ namespace OnvifLib.OnvifMedia {
         public string ProfileToken;
         
         public DeleteProfileRequest() {
-        }
-        
-        public DeleteProfileRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -142,11 +117,6 @@ namespace OnvifLib.OnvifMedia {
         
         public AddVideoEncoderConfigurationRequest() {
         }
-        
-        public AddVideoEncoderConfigurationRequest(string ProfileToken, string ConfigurationToken) {
-            this.ProfileToken = ProfileToken;
-            this.ConfigurationToken = ConfigurationToken;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -172,11 +142,6 @@ namespace OnvifLib.OnvifMedia {
         public string ConfigurationToken;
         
         public AddVideoSourceConfigurationRequest() {
-        }
-        
-        public AddVideoSourceConfigurationRequest(string ProfileToken, string ConfigurationToken) {
-            this.ProfileToken = ProfileToken;
-            this.ConfigurationToken = ConfigurationToken;
         }
     }
     
@@ -204,11 +169,6 @@ namespace OnvifLib.OnvifMedia {
         
         public AddAudioEncoderConfigurationRequest() {
         }
-        
-        public AddAudioEncoderConfigurationRequest(string ProfileToken, string ConfigurationToken) {
-            this.ProfileToken = ProfileToken;
-            this.ConfigurationToken = ConfigurationToken;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -234,11 +194,6 @@ namespace OnvifLib.OnvifMedia {
         public string ConfigurationToken;
         
         public AddAudioSourceConfigurationRequest() {
-        }
-        
-        public AddAudioSourceConfigurationRequest(string ProfileToken, string ConfigurationToken) {
-            this.ProfileToken = ProfileToken;
-            this.ConfigurationToken = ConfigurationToken;
         }
     }
     
@@ -266,11 +221,6 @@ namespace OnvifLib.OnvifMedia {
         
         public AddPTZConfigurationRequest() {
         }
-        
-        public AddPTZConfigurationRequest(string ProfileToken, string ConfigurationToken) {
-            this.ProfileToken = ProfileToken;
-            this.ConfigurationToken = ConfigurationToken;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -293,10 +243,6 @@ namespace OnvifLib.OnvifMedia {
         public string ProfileToken;
         
         public RemoveVideoEncoderConfigurationRequest() {
-        }
-        
-        public RemoveVideoEncoderConfigurationRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -321,10 +267,6 @@ namespace OnvifLib.OnvifMedia {
         
         public RemoveAudioEncoderConfigurationRequest() {
         }
-        
-        public RemoveAudioEncoderConfigurationRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -347,10 +289,6 @@ namespace OnvifLib.OnvifMedia {
         public string ProfileToken;
         
         public RemovePTZConfigurationRequest() {
-        }
-        
-        public RemovePTZConfigurationRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -386,10 +324,6 @@ namespace OnvifLib.OnvifMedia {
         
         public GetVideoEncoderConfigurationsResponse() {
         }
-        
-        public GetVideoEncoderConfigurationsResponse(OnvifLib.OnvifMedia.VideoEncoderConfiguration[] Configurations) {
-            this.Configurations = Configurations;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -419,10 +353,6 @@ namespace OnvifLib.OnvifMedia {
         public OnvifLib.OnvifMedia.VideoEncoderConfiguration Configuration;
         
         public GetVideoEncoderConfigurationResponse() {
-        }
-        
-        public GetVideoEncoderConfigurationResponse(OnvifLib.OnvifMedia.VideoEncoderConfiguration Configuration) {
-            this.Configuration = Configuration;
         }
     }
     
@@ -455,10 +385,6 @@ namespace OnvifLib.OnvifMedia {
         
         public GetCompatibleVideoEncoderConfigurationsResponse() {
         }
-        
-        public GetCompatibleVideoEncoderConfigurationsResponse(OnvifLib.OnvifMedia.VideoEncoderConfiguration[] Configurations) {
-            this.Configurations = Configurations;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -489,10 +415,6 @@ namespace OnvifLib.OnvifMedia {
         public OnvifLib.OnvifMedia.VideoSourceConfiguration[] Configurations;
         
         public GetCompatibleVideoSourceConfigurationsResponse() {
-        }
-        
-        public GetCompatibleVideoSourceConfigurationsResponse(OnvifLib.OnvifMedia.VideoSourceConfiguration[] Configurations) {
-            this.Configurations = Configurations;
         }
     }
     
@@ -525,10 +447,6 @@ namespace OnvifLib.OnvifMedia {
         
         public GetCompatibleAudioEncoderConfigurationsResponse() {
         }
-        
-        public GetCompatibleAudioEncoderConfigurationsResponse(OnvifLib.OnvifMedia.AudioEncoderConfiguration[] Configurations) {
-            this.Configurations = Configurations;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -559,10 +477,6 @@ namespace OnvifLib.OnvifMedia {
         public OnvifLib.OnvifMedia.AudioSourceConfiguration[] Configurations;
         
         public GetCompatibleAudioSourceConfigurationsResponse() {
-        }
-        
-        public GetCompatibleAudioSourceConfigurationsResponse(OnvifLib.OnvifMedia.AudioSourceConfiguration[] Configurations) {
-            this.Configurations = Configurations;
         }
     }
     
@@ -598,10 +512,6 @@ namespace OnvifLib.OnvifMedia {
         
         public GetVideoEncoderConfigurationOptionsResponse() {
         }
-        
-        public GetVideoEncoderConfigurationOptionsResponse(OnvifLib.OnvifMedia.VideoEncoderConfigurationOptions Options) {
-            this.Options = Options;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -617,11 +527,6 @@ namespace OnvifLib.OnvifMedia {
         public bool ForcePersistence;
         
         public SetVideoEncoderConfigurationRequest() {
-        }
-        
-        public SetVideoEncoderConfigurationRequest(OnvifLib.OnvifMedia.VideoEncoderConfiguration Configuration, bool ForcePersistence) {
-            this.Configuration = Configuration;
-            this.ForcePersistence = ForcePersistence;
         }
     }
     
@@ -641,14 +546,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetStreamUri", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetStreamUriRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string ProfileToken;
-        
         public GetStreamUriRequest() {
-        }
-        
-        public GetStreamUriRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -668,14 +566,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="StartMulticastStreaming", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class StartMulticastStreamingRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string ProfileToken;
-        
         public StartMulticastStreamingRequest() {
-        }
-        
-        public StartMulticastStreamingRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -695,14 +586,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="StopMulticastStreaming", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class StopMulticastStreamingRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string ProfileToken;
-        
         public StopMulticastStreamingRequest() {
-        }
-        
-        public StopMulticastStreamingRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -722,14 +606,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetSynchronizationPoint", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class SetSynchronizationPointRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string ProfileToken;
-        
         public SetSynchronizationPointRequest() {
-        }
-        
-        public SetSynchronizationPointRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -749,14 +626,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetSnapshotUri", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetSnapshotUriRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string ProfileToken;
-        
         public GetSnapshotUriRequest() {
-        }
-        
-        public GetSnapshotUriRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
         }
     }
     
@@ -776,14 +646,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetVideoSourceModes", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetVideoSourceModesRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string VideoSourceToken;
-        
         public GetVideoSourceModesRequest() {
-        }
-        
-        public GetVideoSourceModesRequest(string VideoSourceToken) {
-            this.VideoSourceToken = VideoSourceToken;
         }
     }
     
@@ -803,18 +666,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetVideoSourceMode", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class SetVideoSourceModeRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string VideoSourceToken;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=1)]
-        public string VideoSourceModeToken;
-        
         public SetVideoSourceModeRequest() {
-        }
-        
-        public SetVideoSourceModeRequest(string VideoSourceToken, string VideoSourceModeToken) {
-            this.VideoSourceToken = VideoSourceToken;
-            this.VideoSourceModeToken = VideoSourceModeToken;
         }
     }
     
@@ -824,14 +676,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetVideoSourceModeResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class SetVideoSourceModeResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public bool Reboot;
-        
         public SetVideoSourceModeResponse() {
-        }
-        
-        public SetVideoSourceModeResponse(bool Reboot) {
-            this.Reboot = Reboot;
         }
     }
     
@@ -841,14 +686,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetOSDs", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetOSDsRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string ConfigurationToken;
-        
         public GetOSDsRequest() {
-        }
-        
-        public GetOSDsRequest(string ConfigurationToken) {
-            this.ConfigurationToken = ConfigurationToken;
         }
     }
     
@@ -868,14 +706,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetOSD", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetOSDRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string OSDToken;
-        
         public GetOSDRequest() {
-        }
-        
-        public GetOSDRequest(string OSDToken) {
-            this.OSDToken = OSDToken;
         }
     }
     
@@ -895,14 +726,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetOSDOptions", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetOSDOptionsRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string ConfigurationToken;
-        
         public GetOSDOptionsRequest() {
-        }
-        
-        public GetOSDOptionsRequest(string ConfigurationToken) {
-            this.ConfigurationToken = ConfigurationToken;
         }
     }
     
@@ -952,14 +776,7 @@ namespace OnvifLib.OnvifMedia {
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateOSDResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class CreateOSDResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
-        public string OSDToken;
-        
         public CreateOSDResponse() {
-        }
-        
-        public CreateOSDResponse(string OSDToken) {
-            this.OSDToken = OSDToken;
         }
     }
 }

@@ -23,10 +23,6 @@ namespace OnvifLib.OnvifPtz {
         
         public GetConfigurationsResponse() {
         }
-        
-        public GetConfigurationsResponse(OnvifLib.OnvifPtz.PTZConfiguration[] PTZConfiguration) {
-            this.PTZConfiguration = PTZConfiguration;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -57,10 +53,6 @@ namespace OnvifLib.OnvifPtz {
         public OnvifLib.OnvifPtz.PTZConfiguration[] PTZConfiguration;
         
         public GetCompatibleConfigurationsResponse() {
-        }
-        
-        public GetCompatibleConfigurationsResponse(OnvifLib.OnvifPtz.PTZConfiguration[] PTZConfiguration) {
-            this.PTZConfiguration = PTZConfiguration;
         }
     }
 }
