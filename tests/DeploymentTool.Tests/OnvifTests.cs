@@ -107,12 +107,13 @@ namespace DeploymentTool.Tests
             main.Encoding = "MPEG4";
             Assert.Equal("H.264", main.Encoding);
 
+            main.FrameRateLimit = 30; // the new codec's maximum, kept
             main.Encoding = "JPEG";
-            Assert.Equal(("JPEG", int.MinValue, 32, 25, "1920x1080"), (main.Encoding, main.GovLength, main.BitrateLimit, main.FrameRateLimit, main.Resolution));
+            Assert.Equal(("JPEG", int.MinValue, 32, 30, "1920x1080"), (main.Encoding, main.GovLength, main.BitrateLimit, main.FrameRateLimit, main.Resolution));
             Assert.Equal(Tuple.Create(int.MinValue, int.MinValue), main.GovLengthOptions);
 
             main.Encoding = "H.264";
-            Assert.Equal(25, main.GovLength);
+            Assert.Equal(30, main.GovLength);
             main.FrameRateLimit = 0;
             main.EncodingInterval = 5;
             main.Encoding = "JPEG";
