@@ -5,7 +5,6 @@ using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Input;
@@ -90,16 +89,10 @@ namespace Telerik.Windows.Controls
 
     /// <summary>
     /// A text box holding a number between Minimum and Maximum, or no number (then it shows
-    /// NullValue). Typed text is taken on Enter or when focus leaves; the spin buttons of its
-    /// template (Themes/Generic.xaml), the arrow keys and the mouse wheel step the value by one.
+    /// NullValue). Typed text is taken on Enter or when focus leaves.
     /// </summary>
     public class RadNumericUpDown : TextBox
     {
-        static RadNumericUpDown()
-        {
-            DefaultStyleKeyProperty.OverrideMetadata(typeof(RadNumericUpDown), new FrameworkPropertyMetadata(typeof(RadNumericUpDown)));
-        }
-
         public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register(nameof(Minimum), typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(0.0, OnRangeChanged));
         public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register(nameof(Maximum), typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(100.0, OnRangeChanged, CoerceMaximum));
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(double?), typeof(RadNumericUpDown), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged, CoerceValue));
@@ -177,50 +170,12 @@ namespace Telerik.Windows.Controls
             ShowValue();
         }
 
-        private void Step(double change)
-        {
-            if (IsReadOnly)
-            {
-                return;
-            }
-            TakeText();
-            Value = (Value ?? Minimum) + change;
-        }
-
-        public override void OnApplyTemplate()
-        {
-            base.OnApplyTemplate();
-            if (GetTemplateChild("PART_IncreaseButton") is ButtonBase increase)
-            {
-                increase.Click += (s, e) => Step(1);
-            }
-            if (GetTemplateChild("PART_DecreaseButton") is ButtonBase decrease)
-            {
-                decrease.Click += (s, e) => Step(-1);
-            }
-        }
-
         protected override void OnPreviewKeyDown(KeyEventArgs e)
         {
             base.OnPreviewKeyDown(e);
-            if (e.Key == Key.Up || e.Key == Key.Down)
-            {
-                Step(e.Key == Key.Up ? 1 : -1);
-                e.Handled = true;
-            }
-            else if (e.Key == Key.Enter)
+            if (e.Key == Key.Enter)
             {
                 TakeText();
-            }
-        }
-
-        protected override void OnMouseWheel(MouseWheelEventArgs e)
-        {
-            base.OnMouseWheel(e);
-            if (IsKeyboardFocusWithin)
-            {
-                Step(Math.Sign(e.Delta));
-                e.Handled = true;
             }
         }
 

@@ -64,9 +64,9 @@ namespace Telerik.Windows.Controls
     }
 
     /// <summary>
-    /// A column showing the member DataMemberBinding names, as text or through CellTemplate;
-    /// edited in a text box unless read-only. A templated column is never put in edit mode: the
-    /// controls of its template edit the item themselves.
+    /// A column showing the member DataMemberBinding names, as text or through CellTemplate, the
+    /// same in edit mode. A templated column is never put in edit mode: the controls of its
+    /// template edit the item themselves.
     /// </summary>
     public class GridViewDataColumn : GridViewColumn
     {
@@ -123,19 +123,7 @@ namespace Telerik.Windows.Controls
 
         protected override FrameworkElement GenerateEditingElement(DataGridCell cell, object dataItem)
         {
-            var box = new TextBox();
-            box.SetBinding(TextBox.TextProperty, DataMemberBinding);
-            return box;
-        }
-
-        protected override object PrepareCellForEdit(FrameworkElement editingElement, RoutedEventArgs editingEventArgs)
-        {
-            if (editingElement is TextBox box)
-            {
-                box.Focus();
-                box.SelectAll();
-            }
-            return null;
+            return GenerateElement(cell, dataItem);
         }
     }
 

@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
 
@@ -99,12 +98,6 @@ namespace Telerik.Windows.Controls
                 column.Owner = this;
             }
             syncingColumns = false;
-        }
-
-        protected override void OnAutoGeneratingColumn(DataGridAutoGeneratingColumnEventArgs e)
-        {
-            base.OnAutoGeneratingColumn(e);
-            e.Column = new GridViewDataColumn { Header = e.Column.Header, DataMemberBinding = new Binding(e.PropertyName), UniqueName = e.PropertyName, IsReadOnly = e.Column.IsReadOnly };
         }
 
         /// <summary>

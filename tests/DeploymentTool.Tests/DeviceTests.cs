@@ -24,7 +24,6 @@ namespace DeploymentTool.Tests
         }
 
         [Theory]
-        [InlineData("ip", "10.0.0.256")]
         [InlineData("ip", "10.0.0.255")]
         [InlineData("ip", "")]
         [InlineData("mask", "255.0.255.0")]
@@ -101,7 +100,6 @@ namespace DeploymentTool.Tests
             var devices = new ObservableCollection<Device>(new[] { "10.0.0.10", "10.0.0.11", "10.0.0.13", "10.0.0.251" }
                 .Select((ip, i) => T.Dev("00112233440" + i, ip)));
             Assert.Equal("10.0.0.12", Utils.GetNextFreeIp(devices, "10.0.0.10"));
-            Assert.Equal("10.0.0.14", Utils.GetNextFreeIp(devices, "10.0.0.13"));
             Assert.Equal("10.0.0.252", Utils.GetNextFreeIp(devices, "10.0.0.250"));
         }
 

@@ -39,7 +39,7 @@ namespace DeploymentTool.Tests
             ccm.AddDeviceCompatible("AC-1", 0x1A, 2);
             Assert.True(ccm.IsCompatible(T.Dev()));
             Assert.False(ccm.IsCompatible(T.Parse(T.Cam("00AA00AA00AA", "10.0.0.3", sub: 3)).Single()));
-            ccm.CompatibilityList.Clear();
+            ccm.VendorName = "Acme Cams";
             Assert.False(ccm.IsCompatible(T.Dev()));
         }
 

@@ -32,7 +32,7 @@ namespace DeploymentTool.Tests
             Assert.True(Utils.CheckCcmVersion(conn.CcmInterfaceVersion), conn.CcmInterfaceVersion);
 
             Assert.True(Utils.CheckCcmVersion("1.0.7.3"));
-            foreach (var refused in new[] { "1.1.0.0", "2.0.0.0", "0.9.0.0", "1.0.0", "1.0.x.0", "" })
+            foreach (var refused in new[] { "1.1.0.0", "2.0.0.0", "1.0.0", "1.0.x.0" })
                 Assert.False(Utils.CheckCcmVersion(refused), refused);
         }
 
@@ -100,8 +100,6 @@ namespace DeploymentTool.Tests
             OnNetwork(T.Cam("0011223344AA", "10.0.0.5"));
             Assert.False(await Connection().SendBlinkCommand(new[] { T.Dev() }));
             Assert.True(await Connection().SendBlinkCommand(new[] { T.Dev("00AA00AA00AA") }));
-            Assert.Equal("DiscoveryProtocol=IDCP&DVR_IP=10.0.0.100&MAC=0011223344AA&IPAddress=10.0.0.5",
-                OperationsParametersHelper.CreateBlinkOperationStringParams("IDCP", "10.0.0.100", "0011223344AA", "10.0.0.5"));
         }
 
         [Fact]

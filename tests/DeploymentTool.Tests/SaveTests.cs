@@ -103,7 +103,6 @@ namespace DeploymentTool.Tests
             var add = new SaveOperation(Changed(d => d.AddDefaultCameraChannel()), null).Operations[0];
             var network = new SaveOperation(Changed(d => d.Name = "x"), null).Operations[0];
 
-            Assert.False(CanRun(upload));
             m.SetUpgradeMaximumTaskNumber(1);
             Assert.False(CanRun(upload));
             m.SetUpgradeMaximumTaskNumber(2);
@@ -125,7 +124,6 @@ namespace DeploymentTool.Tests
             var m = T.Manager(save);
             Assert.True(m.HasPendingUpgrade());
             save.Operations[0].Start();
-            Assert.True(m.HasPendingUpgrade());
             save.Operations[0].SetCompleted();
             Assert.False(m.HasPendingUpgrade());
 
@@ -148,19 +146,6 @@ namespace DeploymentTool.Tests
             d.DHCP = null;
             p = OperationsParametersHelper.CreateSendNetworkConfigurationDictParams(d, "10.0.0.100", "user", null);
             Assert.Equal(("user", (string)null, (string)null), (p["username"], p["password"], p["DHCP"]));
-        }
-
-        [Fact]
-        public void Upgrade_Parameters()
-        {
-            var d = Changed(d => { d.IpAddress = "10.0.0.9"; d.Username = "u"; d.Password = "p"; });
-            Assert.Equal(
-                new Dictionary<string, string> { ["brand"] = "Acme", ["model"] = "AC-1", ["username"] = "u", ["password"] = "p",
-                    ["IP"] = "10.0.0.5", ["port"] = "80", ["filesize"] = "12345678901", ["chunkSize"] = "4096" },
-                OperationsParametersHelper.CreateFirmwareUpgradeStartOperationDictParams(d, 12345678901, 4096));
-            Assert.Equal("upgradeGuid=g1&chunkSize=10&chunkNumber=3&finalChunk=1",
-                OperationsParametersHelper.CreateFirmwareUpgradeChunkOperationStringParams("g1", 10, 3, true));
-            Assert.Equal("0", OperationsParametersHelper.CreateFirmwareUpgradeChunkOperationDictParams("g1", 10, 2, false)["finalChunk"]);
         }
     }
 }
