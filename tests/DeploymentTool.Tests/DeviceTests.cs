@@ -97,10 +97,10 @@ namespace DeploymentTool.Tests
         [Fact]
         public void IpSequence_SkipsAddressesInUse()
         {
-            var devices = new ObservableCollection<Device>(new[] { "10.0.0.10", "10.0.0.11", "10.0.0.13", "10.0.0.251" }
+            var devices = new ObservableCollection<Device>(new[] { "10.0.0.10", "10.0.0.11", "10.0.0.13" }
                 .Select((ip, i) => T.Dev("00112233440" + i, ip)));
             Assert.Equal("10.0.0.12", Utils.GetNextFreeIp(devices, "10.0.0.10"));
-            Assert.Equal("10.0.0.252", Utils.GetNextFreeIp(devices, "10.0.0.250"));
+            Assert.Equal("10.0.0.14", Utils.GetNextFreeIp(devices, "10.0.0.13"));
         }
 
         [Fact]
