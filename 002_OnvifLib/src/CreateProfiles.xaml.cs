@@ -42,6 +42,8 @@ namespace OnvifLib
                 OkBtn.IsEnabled = !string.IsNullOrEmpty(ProfileName) && Items.Any(e => e.Selected);
             };
             Timer.Start();
+            // The timer is stopped with the window, so it neither ticks on nor keeps the window alive.
+            Closed += (s, eee) => Timer.Stop();
         }
         #region Methods
         private void CancelBtn_Click(object sender, RoutedEventArgs e)

@@ -286,54 +286,69 @@ namespace OnvifLib
             {
                 lock (ProcedureLock)
                 {
-                    if (ResolveProxyURL && DeviceConfiguration.ProxyURL != null)
+                    try
                     {
-                        var req = (HttpWebRequest)WebRequest.Create(DeviceConfiguration.ProxyURL);
-                        req.CookieContainer = OriginalCookie;
-                        req.AllowAutoRedirect = false;
-                        // Redirects are not followed automatically, so a 3xx answer's Location
-                        // header can be taken as the real proxy base. Begin/End are called back to
-                        // back, so this blocks the pool thread.
-                        using (var resp = (HttpWebResponse)req.EndGetResponse(req.BeginGetResponse(null, null)))
+                        if (ResolveProxyURL && DeviceConfiguration.ProxyURL != null)
                         {
-                            if ((int)resp.StatusCode >= 300 && (int)resp.StatusCode <= 399)
+                            var req = (HttpWebRequest)WebRequest.Create(DeviceConfiguration.ProxyURL);
+                            req.CookieContainer = OriginalCookie;
+                            req.AllowAutoRedirect = false;
+                            // Redirects are not followed automatically, so a 3xx answer's Location
+                            // header can be taken as the real proxy base. Begin/End are called back to
+                            // back, so this blocks the pool thread.
+                            using (var resp = (HttpWebResponse)req.EndGetResponse(req.BeginGetResponse(null, null)))
                             {
-                                DeviceConfiguration.ProxyURL = resp.Headers["Location"];
-
+                                if ((int)resp.StatusCode >= 300 && (int)resp.StatusCode <= 399)
+                                {
+                                    // The Location may be relative to the proxy URL; like the
+                                    // constructor, the result is made to end in a slash.
+                                    DeviceConfiguration.ProxyURL = new Uri(new Uri(DeviceConfiguration.ProxyURL), resp.Headers["Location"]).AbsoluteUri;
+                                    if (!DeviceConfiguration.ProxyURL.EndsWith("/"))
+                                    {
+                                        DeviceConfiguration.ProxyURL += '/';
+                                    }
+                                }
                             }
                         }
-                    }
 
-                    lock (DataLock)
-                    {
-                        // The cookie clone is made only once per device. Later loads reuse it, and
-                        // the scheme is fixed at that point as well.
-                        if (CustomCookie == null)
+                        lock (DataLock)
                         {
-                            if (DeviceConfiguration.ProxyURL != null)
+                            // The cookie clone is made only once per device. Later loads reuse it, and
+                            // the scheme is fixed at that point as well.
+                            if (CustomCookie == null)
                             {
-                                // The scheme follows the proxy URL when there is one. Otherwise it
-                                // is plain http.
-                                UriScheme = DeviceConfiguration.ProxyURL.ToLower().StartsWith("https") ? Uri.UriSchemeHttps : Uri.UriSchemeHttp;
-                            }
-                            if (UriScheme == null)
-                            {
-                                UriScheme = Uri.UriSchemeHttp;
-                            }
+                                if (DeviceConfiguration.ProxyURL != null)
+                                {
+                                    // The scheme follows the proxy URL when there is one. Otherwise it
+                                    // is plain http.
+                                    UriScheme = DeviceConfiguration.ProxyURL.ToLower().StartsWith("https") ? Uri.UriSchemeHttps : Uri.UriSchemeHttp;
+                                }
+                                if (UriScheme == null)
+                                {
+                                    UriScheme = Uri.UriSchemeHttp;
+                                }
 
-                            Uri BaseUri = new Uri(DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme.ToString() + "://" + DeviceConfiguration.Address));
+                                Uri BaseUri = new Uri(DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme.ToString() + "://" + DeviceConfiguration.Address));
 
-                            string HostUri = BaseUri.Scheme + "://" + BaseUri.Host;
-                            // Cookies from the caller's container are cloned for this host only.
-                            // Every service client then clones this copy again.
-                            CustomCookie = Utils.Utils.Clone(OriginalCookie, HostUri, HostUri);
+                                string HostUri = BaseUri.Scheme + "://" + BaseUri.Host;
+                                // Cookies from the caller's container are cloned for this host only.
+                                // Every service client then clones this copy again.
+                                CustomCookie = Utils.Utils.Clone(OriginalCookie, HostUri, HostUri);
+                            }
+                        }
+
+                        Loaded = LoadDeviceInfo();
+                        if (Loaded)
+                        {
+                            ReadInfo();
                         }
                     }
-
-                    Loaded = LoadDeviceInfo();
-                    if (Loaded)
+                    catch (Exception fault)
                     {
-                        ReadInfo();
+                        // An unreachable proxy or any other failing step ends the load as failed,
+                        // and DeviceLoaded below still reports it.
+                        Log(nameof(LoadDevice), true, fault.Message);
+                        Loaded = false;
                     }
                     Loading = false;
                 }
@@ -527,7 +542,7 @@ namespace OnvifLib
             }, "GetCompatibleVideoSourceConfigurations", false);
             // When the profile has no video source, the first compatible one is attached on the
             // device. The local profile is updated only if the device accepts it.
-            if (profile.VideoSourceConfiguration == null && info.CompatibleVideoSources.Any())
+            if (profile.VideoSourceConfiguration == null && info.CompatibleVideoSources != null && info.CompatibleVideoSources.Any())
             {
                 if (SendSyncMessage(() => MediaClient.BeginAddVideoSourceConfiguration(new AddVideoSourceConfigurationRequest { ConfigurationToken = info.CompatibleVideoSources.First().token, ProfileToken = profile.token }, null, null), (res) => MediaClient.EndAddVideoSourceConfiguration(res), "AddVideoSourceConfiguration", false))
                 {

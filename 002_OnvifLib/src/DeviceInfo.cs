@@ -146,11 +146,14 @@ namespace OnvifLib
         /// </summary>
         public void ReloadCurrentEncoderConfiguration()
         {
-            // Runs without DataLock, so a profile change raised during the loop would break the
-            // enumeration.
-            foreach(var p in Profiles)
+            // Runs under DataLock, which the profile change handler also takes, so the list cannot
+            // change during the loop.
+            lock (DataLock)
             {
-                p.UpdateCurrentEncoderConfiguration();
+                foreach(var p in Profiles)
+                {
+                    p.UpdateCurrentEncoderConfiguration();
+                }
             }
         }
 

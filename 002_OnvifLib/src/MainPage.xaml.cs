@@ -189,7 +189,10 @@ namespace OnvifLib
         }
 
         // Select the first one if nothing is selected
-        CameraProfilesCtrl.SelectedItem = CameraProfilesCtrl.Items.Count > 0 ? CameraProfilesCtrl.Items[0] : null;
+        if (CameraProfilesCtrl.SelectedItem == null)
+        {
+          CameraProfilesCtrl.SelectedItem = CameraProfilesCtrl.Items.Count > 0 ? CameraProfilesCtrl.Items[0] : null;
+        }
       }));
     }
 

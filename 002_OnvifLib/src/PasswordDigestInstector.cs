@@ -41,8 +41,8 @@ namespace OnvifLib
             // clock. A wrong offset can make the device reject the token as stale.
             utcTime = utcTime.ToUniversalTime() + this.TimeOffset;
             // The Z suffix is literal here. The value is correct only because it was converted to
-            // UTC first.
-            string createdUTCTimeStr = utcTime.ToString("yyyy-MM-ddTHH:mm:ssZ");
+            // UTC first. The invariant culture keeps the Gregorian year and the colons.
+            string createdUTCTimeStr = utcTime.ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture);
             string nonceStr = getNonce();
             string base64NonceStr = Convert.ToBase64String(Encoding.UTF8.GetBytes(nonceStr));
             // The digest is Base64(SHA1(nonce + created + password)). It hashes the raw nonce

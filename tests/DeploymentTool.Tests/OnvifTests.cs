@@ -18,9 +18,9 @@ namespace DeploymentTool.Tests
 
         public void Dispose() => cam.Dispose();
 
-        OnvifDevice Load(string password = "secret", List<(string text, bool fault)> log = null)
+        OnvifDevice Load(string password = "secret", List<(string text, bool fault)> log = null, string proxy = null)
         {
-            var d = new OnvifDevice(new DeviceConfiguration { DeviceName = "door", Address = cam.Address, Username = "admin", Password = password },
+            var d = new OnvifDevice(new DeviceConfiguration { DeviceName = "door", Address = cam.Address, Username = "admin", Password = password, ProxyURL = proxy, ResolveProxyURL = proxy != null },
                 new CookieContainer(), CultureInfo.InvariantCulture);
             var loaded = new TaskCompletionSource<bool>();
             d.DeviceLoaded += (s, ok) => loaded.TrySetResult(ok);
@@ -71,6 +71,30 @@ namespace DeploymentTool.Tests
             Assert.True(main.IsPtzEnabled && main.IsAudioEnabled && main.IsFixedProfile && !main.Changed);
             Assert.False(profiles[1].IsPtzEnabled || profiles[1].IsAudioEnabled);
             Assert.True(profiles[1].CanEnablePtz && profiles[1].CanEnableAudio);
+
+            // A camera with no video source configuration answers an empty compatible list.
+            cam.Configurations.RemoveAll(c => c.Kind == "VideoSource");
+            cam.Profiles.ForEach(p => p.Configurations.Remove("VideoSource"));
+            Assert.Equal(2, Load().Information.Profiles.Count);
+        }
+
+        [Fact]
+        public void Proxy_IsResolvedThroughItsRedirect_AndAnUnreachableOneFailsTheLoad()
+        {
+            // The recorder's forwarding path answers with a Location relative to itself.
+            using (var recorder = new HttpListener { Prefixes = { cam.BaseUrl + "fwd/" } })
+            {
+                recorder.Start();
+                recorder.GetContextAsync().ContinueWith(t => { t.Result.Response.Redirect("/"); t.Result.Response.Close(); });
+                Assert.Equal(2, Load(proxy: cam.BaseUrl + "fwd/").Information.Profiles.Count);
+            }
+
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var closed = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/fwd/";
+            probe.Stop();
+            var unreachable = Load(proxy: closed);
+            Assert.False(unreachable.Loaded || unreachable.Loading);
         }
 
         [Fact]
@@ -169,6 +193,11 @@ namespace DeploymentTool.Tests
 
             cam.ClockOffset = TimeSpan.FromHours(-3);
             Assert.True(Load().Loaded);
+
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            try { Assert.True(Load().Loaded); }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
    
         [Fact]
