@@ -450,6 +450,8 @@ namespace DeploymentTool
         private void RaisePropertyChanged_Added()
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Added)));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsChannelsAddedChanged)));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsModified)));
             RaisePropertyChanged_IsAddedChanged();
         }
 

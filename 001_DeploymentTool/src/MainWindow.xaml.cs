@@ -113,8 +113,8 @@ namespace DeploymentTool
                 Logger.Log(LogLevels.Info, "logging to remote connection");
                 Connection = new RemoteConnection();
                 Connection.IpAddress = CommandLineArgumentsHelper.Ip;
-                string username = CommandLineArgumentsHelper.SessionId == null ? "admin" : null;
-                string password = CommandLineArgumentsHelper.SessionId == null ? "admin" : null;
+                string username = CommandLineArgumentsHelper.SessionId == null ? Settings.Default.RecorderUsername : null;
+                string password = CommandLineArgumentsHelper.SessionId == null ? Settings.Default.RecorderPassword : null;
                 string sessId = CommandLineArgumentsHelper.SessionId == null ? null : DesUtility.Decrypt(CommandLineArgumentsHelper.SessionId);
                 Connection.Connect(username, password, sessId);
             }

@@ -73,8 +73,8 @@ namespace DeploymentTool
                 Logger.Log(LogLevels.Info, "onvif - logging to remote connection");
                 Connection = new RemoteConnection();
                 Connection.IpAddress = CommandLineArgumentsHelper.Ip;
-                var username = "admin";
-                var password = "admin";
+                var username = Properties.Settings.Default.RecorderUsername;
+                var password = Properties.Settings.Default.RecorderPassword;
                 string sessionObjectId = null;
                 if (CommandLineArgumentsHelper.SessionId != null)
                 {

@@ -155,7 +155,11 @@ namespace DeploymentTool.Tests
         {
             var byMac = T.Dev("0011223344AA", "10.0.0.5", videoSources: 4);
             var byIp = T.Dev("0011223344BB", "10.0.0.6");
+            var raised = new List<string>();
+            byMac.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
             byMac.AddChannel(3);
+            Assert.Contains(nameof(Device.IsModified), raised);
+            Assert.Contains(nameof(Device.IsChannelsAddedChanged), raised);
             var cams = new List<ConnectionInformationAddedCameras>
             {
                 new("10.9.9.9", "00:11:22:33:44:AA", 1),

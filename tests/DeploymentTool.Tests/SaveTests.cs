@@ -138,7 +138,7 @@ namespace DeploymentTool.Tests
             var d = Changed(d => { d.IpAddress = "10.0.0.9"; d.MACAddress = "00:11:22:33:44:cc"; d.Gateway = ""; });
             var p = OperationsParametersHelper.CreateSendNetworkConfigurationDictParams(d, "10.0.0.100", null, null);
             Assert.Equal(
-                "DiscoveryProtocol=IDCP&DVR_IP=10.0.0.100&MAC=0011223344AA&NEWMAC=00:11:22:33:44:cc&old_IP=10.0.0.5&Name=cam1&IP=10.0.0.9" +
+                "DiscoveryProtocol=IDCP&DVR_IP=10.0.0.100&MAC=0011223344AA&NEWMAC=00%3A11%3A22%3A33%3A44%3Acc&old_IP=10.0.0.5&Name=cam1&IP=10.0.0.9" +
                 "&SubnetMask=255.255.255.0&port=80&username=admin&password=dflt&Gateway=&DNS1=10.0.0.2&DNS2=&DHCP=False&ModelName=AC-1" +
                 "&NameChanged=False&SubnetMaskChanged=False&GatewayChanged=True&DNS1Changed=False&DNS2Changed=False&DHCPChanged=False",
                 OperationsParametersHelper.DictToParametersString(p));
@@ -146,6 +146,10 @@ namespace DeploymentTool.Tests
             d.DHCP = null;
             p = OperationsParametersHelper.CreateSendNetworkConfigurationDictParams(d, "10.0.0.100", "user", null);
             Assert.Equal(("user", (string)null, (string)null), (p["username"], p["password"], p["DHCP"]));
+
+            // A password with & or = stays one value.
+            p = OperationsParametersHelper.CreateSendNetworkConfigurationDictParams(d, "10.0.0.100", "user", "p&w=1");
+            Assert.Contains("&username=user&password=p%26w%3D1&", OperationsParametersHelper.DictToParametersString(p));
         }
     }
 }

@@ -37,6 +37,7 @@ namespace DeploymentTool.Behavior
 
         protected override void OnDetaching()
         {
+            AssociatedObject.TextChanged -= AssociatedObject_TextChanged;
             base.OnDetaching();
         }
     }

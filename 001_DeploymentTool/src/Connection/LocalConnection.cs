@@ -114,11 +114,12 @@ namespace DeploymentTool.Connection
         private CancellationToken CancellationToken => CancellationTokenSource.Token;
 
         /// <summary>
-        /// The lock statements below use this field as their monitor, yet Connect and Disconnect
-        /// replace it inside the lock. A thread arriving afterwards locks a different object than
-        /// one already inside.
+        /// Connect and Disconnect replace it, so the lock statements below use NetCamMngLock, which
+        /// never changes, as their monitor.
         /// </summary>
         private NetCamMng NetCamMng = new NetCamMng();
+
+        private static readonly object NetCamMngLock = new object();
 
         #region Discovery timer
 
@@ -148,8 +149,10 @@ namespace DeploymentTool.Connection
         {
             GetNetworkInfo();
 
+            // Disconnect cancels the token source, so a reconnect starts with a fresh one.
+            CancellationTokenSource = new CancellationTokenSource();
             bool bIsInit = false;
-            lock (NetCamMng)
+            lock (NetCamMngLock)
             {
                 // The plugin folder is resolved from the application base directory, which is
                 // expected to end in a separator. The extra backslash then gives a doubled
@@ -187,21 +190,22 @@ namespace DeploymentTool.Connection
 
         /// <summary>
         /// Raised from the discovery helper, possibly off the UI thread. It marshals to the
-        /// dispatcher, where CurrentNetworkInterface may already be null after a Disconnect.
+        /// dispatcher, where CurrentNetworkInterface may already be null after a Disconnect; no
+        /// adapter then reads as not searching.
         /// </summary>
         private void DiscoveryRunningChanged(object sender, EventArgs e)
         {
             Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(()
                 =>
             {
-                Messenger.Default.Send(new SearchingChangedMessage(NicData[CurrentNetworkInterface].DiscoveryRunning));
+                Messenger.Default.Send(new SearchingChangedMessage(CurrentNetworkInterface != null && NicData[CurrentNetworkInterface].DiscoveryRunning));
             }));
         }
 
         private bool ReadCcmVersion()
         {
             Dictionary<string, string> output;
-            lock (NetCamMng)
+            lock (NetCamMngLock)
             {
                 string content;
                 int httpStatus;
@@ -343,11 +347,11 @@ namespace DeploymentTool.Connection
             CurrentNetworkInterface = null;
             NicData.Keys.ToList().ForEach(nid => { NicData[nid].Stop(true); });
 
-            // Cancels the shared token source without replacing it, so after a reconnect
-            // SendBlinkCommand and SendNetworkConfiguration still see cancellation and do nothing.
+            // Cancels the shared token source; Connect replaces it, so blink and network
+            // configuration work again after a reconnect.
             CancelOperations();
 
-            lock (NetCamMng)
+            lock (NetCamMngLock)
             {
                 NetCamMng.Release();
                 NetCamMng = null;
@@ -380,7 +384,7 @@ namespace DeploymentTool.Connection
         {
             return Task.Factory.StartNew<List<Device>>(() =>
             {
-                lock (NetCamMng)
+                lock (NetCamMngLock)
                 {
                     string content;
                     string contentType;
@@ -515,9 +519,9 @@ namespace DeploymentTool.Connection
                     return true;
                 }
 
-                // On a non-200 reply, a body that is not JSON or lacks "error" throws. The catch
-                // block then reports httpStatus -1 instead of the real status.
-                error = content["error"];
+                // On a non-200 reply, a body that is not JSON throws, and the catch block then
+                // reports httpStatus -1; one without "error" keeps its status with error null.
+                content?.TryGetValue("error", out error);
                 return false;
             }
             catch (Exception ex)
@@ -544,7 +548,7 @@ namespace DeploymentTool.Connection
                     return true;
                 }
 
-                error = content["error"];
+                content?.TryGetValue("error", out error);
                 return false;
             }
             catch (Exception ex)

@@ -81,6 +81,9 @@ namespace DeploymentTool.Connection
 
 		private CookieContainer Cookies = new CookieContainer();
 
+		// Connect and Disconnect replace Cookies, so the requests lock this object instead.
+		private readonly object CookiesLock = new object();
+
 		private CancellationTokenSource GlobalCancellationTokenSource = new CancellationTokenSource();
 
 		private CancellationToken GlobalCancellationToken => GlobalCancellationTokenSource.Token;
@@ -143,7 +146,7 @@ namespace DeploymentTool.Connection
 				                                                                             {
 					                                                                             Messenger.Default.Send(
 					                                                                              new SearchingChangedMessage(
-					                                                                               NicData[CurrentNetworkInterface].DiscoveryRunning
+					                                                                               CurrentNetworkInterface != null && NicData[CurrentNetworkInterface].DiscoveryRunning
 					                                                                              ));
 				                                                                             }
 			                                                                            ));
@@ -166,7 +169,7 @@ namespace DeploymentTool.Connection
 			                      {
 				                      try
 				                      {
-					                      lock (Cookies)
+					                      lock (CookiesLock)
 					                      {
 						                      var uri = $"https://{IpAddress}/device/time";
 
@@ -192,6 +195,13 @@ namespace DeploymentTool.Connection
 		private bool ValidateServerCertficate(object sender, System.Security.Cryptography.X509Certificates.X509Certificate cert,
 		                                      System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors)
 		{
+			// The callback serves every TLS connection of the process: only the recorder's own
+			// certificate, reached by its address and often self-signed, gets the checks below.
+			if (!(sender is HttpWebRequest request) || request.Address.Authority != new Uri($"https://{IpAddress}").Authority)
+			{
+				return sslPolicyErrors == SslPolicyErrors.None;
+			}
+
 			SslPolicyErrors policyErrorsToCheck = sslPolicyErrors & (~SslPolicyErrors.RemoteCertificateNameMismatch);
 			if (policyErrorsToCheck == SslPolicyErrors.None)
 			{
@@ -219,6 +229,8 @@ namespace DeploymentTool.Connection
 			string token = additionalParams as string;
 
 			Cookies = new CookieContainer();
+			// Disconnect cancels the token source, so a reconnect starts with a fresh one.
+			GlobalCancellationTokenSource = new CancellationTokenSource();
 			Status = ConnectionStatus.Connecting;
 			Task.Factory.StartNew(() =>
 			                      {
@@ -228,7 +240,7 @@ namespace DeploymentTool.Connection
 				                      String newdvrversion = "0.0.0.0";
 				                      Exception getVersionCallException = null;
 				                      bool isProvisioningNotImplemented = false;
-				                      lock (Cookies)
+				                      lock (CookiesLock)
 				                      {
 					                      bool status = true;
 					                      byte[] appChallenge = new byte[0];
@@ -538,7 +550,7 @@ namespace DeploymentTool.Connection
 				return;
 			}
 
-			lock (Cookies)
+			lock (CookiesLock)
 			{
 				try
 				{
@@ -585,7 +597,7 @@ namespace DeploymentTool.Connection
 				                             var list = new List<Device>();
 				                             try
 				                             {
-					                             lock (Cookies)
+					                             lock (CookiesLock)
 					                             {
 						                             var uri = $"https://{IpAddress}/rawdevice/CCM.Discovery.Scan?interface={ip}";
 
@@ -632,7 +644,7 @@ namespace DeploymentTool.Connection
                                              
 					                             try
 					                             {
-						                             lock (Cookies)
+						                             lock (CookiesLock)
 						                             {
 							                             string uri = $"https://{IpAddress}/rawdevice/CCM.Discovery.Blink?{OperationsParametersHelper.CreateBlinkOperationStringParams(d.DiscoveryProtocol, CurrentNetworkInterface.IP, d.CcmMacAddress, d.OriginalIpAddress)}";
 
@@ -828,7 +840,7 @@ namespace DeploymentTool.Connection
 				                             string error = null;
 				                             try
 				                             {
-					                             lock (Cookies)
+					                             lock (CookiesLock)
 					                             {
 						                             string uri = $"https://{IpAddress}/rawdevice/Provisioning.AddCameras";
 
@@ -874,7 +886,7 @@ namespace DeploymentTool.Connection
 
 							                             if(hasGlobalError)
 							                             {
-								                             error = GetGlobalError(globalResponse).Error;
+								                             error = GetGlobalError(globalResponse)?.Error ?? Strings.AddDevices_Errors_Undefined;
 							                             }
 							                             else if (errorResponseArray != null)
 							                             {
@@ -949,7 +961,7 @@ namespace DeploymentTool.Connection
 		{
 			try
 			{
-				lock (Cookies)
+				lock (CookiesLock)
 				{
 					var uri = $"https://{IpAddress}/rawdevice/Provisioning.GetInfo";
 
@@ -1019,8 +1031,8 @@ namespace DeploymentTool.Connection
 							}
 							Information.DeviceName = jjson["deviceName"].ToString();
 							Information.UpgradeMaximumTaskNumber = 1;
-							Information.AvailableHybridSlots = int.Parse(jjson["availableIPSlots"].ToString());
-							Information.AvailableIPSlots = int.Parse(jjson["availableHybridSlots"].ToString());
+							Information.AvailableHybridSlots = int.Parse(jjson["availableHybridSlots"].ToString());
+							Information.AvailableIPSlots = int.Parse(jjson["availableIPSlots"].ToString());
 							Messenger.Default.Send(new DvrInformationsLoadedMessage(Information));
 						}));
 						return true;
@@ -1208,7 +1220,7 @@ namespace DeploymentTool.Connection
 				
 				try
 				{
-						lock (Cookies)
+						lock (CookiesLock)
 						{
 							string uri = $"https://{IpAddress}/rawdevice/CCM.Discovery.SetAddress?{OperationsParametersHelper.CreateSendNetworkConfigurationStringParams(d, CurrentNetworkInterface.IP, username, password)}";
 
@@ -1246,7 +1258,7 @@ namespace DeploymentTool.Connection
 		private CookieContainer GetCookieContainer()
 		{
 			var cookieContainer = new CookieContainer();
-			lock (Cookies)
+			lock (CookiesLock)
 			{
 				cookieContainer.SetCookies(new Uri($"https://{IpAddress}"), Cookies.GetCookieHeader(new Uri($"https://{IpAddress}")));
 			}
@@ -1258,7 +1270,7 @@ namespace DeploymentTool.Connection
     		var onvifDevices = new List<OnvifDevicesMessage.OnvifDeviceConfiguration>();
     		
     		// Reads Onvif 2.4 and Onvif devices
-    		lock (Cookies)
+    		lock (CookiesLock)
     		{
     			for (int i = 0; i < 2; i++)
 				{

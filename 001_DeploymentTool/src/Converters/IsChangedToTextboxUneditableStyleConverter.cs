@@ -24,10 +24,13 @@ namespace DeploymentTool.Converters
             var devices = value as System.Collections.Generic.IEnumerable<Device>;
             var par = parameter as string;
 
-            // Unlike the other converters there is no null or empty check, so a null device list
-            // throws on Count and an empty list throws on First.
             var values = devices?.Select(e => e.GetType().GetProperty("Is" + par + "Changed").GetValue(e, null)).Distinct();
 
+            // No binding value or no selected devices leaves the default style.
+            if (values == null || values.Count() == 0)
+            {
+                return Application.Current.TryFindResource("DefaultTextBoxUneditableStyle");
+            }
             // Mixed changed states or a uniform true show pending; only a uniform false keeps the
             // default style.
             if (values.Count() != 1 || (bool)values?.First())

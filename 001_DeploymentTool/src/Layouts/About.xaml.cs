@@ -24,12 +24,13 @@ namespace DeploymentTool.Layouts
             {
                 // The licence file is read from the application's base directory; if it is missing
                 // or unreadable, the error is logged and the page shows no licence text.
-                FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\license.rtf", FileMode.Open, FileAccess.Read);
-                TextRange range = new TextRange(TxtLicense.Document.ContentStart, TxtLicense.Document.ContentEnd);
-                // Loading into a range that spans the whole document replaces any content already
-                // in TxtLicense.
-                range.Load(fs, DataFormats.Rtf);
-                fs.Close();
+                using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\license.rtf", FileMode.Open, FileAccess.Read))
+                {
+                    TextRange range = new TextRange(TxtLicense.Document.ContentStart, TxtLicense.Document.ContentEnd);
+                    // Loading into a range that spans the whole document replaces any content already
+                    // in TxtLicense.
+                    range.Load(fs, DataFormats.Rtf);
+                }
             }
             catch (Exception ex)
             {

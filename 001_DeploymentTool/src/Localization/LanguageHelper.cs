@@ -214,13 +214,13 @@ namespace DeploymentTool.Localization
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
+            // The prefix and suffix that Convert wrapped around a string are taken off again.
+            if (value is string text && text.Length >= first.Length + second.Length && text.StartsWith(first, StringComparison.Ordinal) && text.EndsWith(second, StringComparison.Ordinal))
+            {
+                value = text.Substring(first.Length, text.Length - first.Length - second.Length);
+            }
             // This cast throws for values that are not IConvertible, such as null.
             var convertedValue = ((IConvertible)value).ToType(targetType, culture);
-            if (convertedValue is string)
-            {
-                return first + convertedValue + second;
-
-            }
             return convertedValue;
 
         }

@@ -108,9 +108,6 @@ namespace DeploymentTool.Operations
         {
             this._isStopped = true;
             this.StopError = error;
-            // This overwrites the error assigned just before, so StopError is always None after
-            // this call.
-            this.StopError = OperationErrorType.None;
         }
 
 

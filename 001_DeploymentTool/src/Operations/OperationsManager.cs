@@ -509,8 +509,8 @@ namespace DeploymentTool.Operations
 
             RefreshBusyStatus();
 
-            // Runs off the UI thread; the cache dictionary is read and written here without a
-            // lock.
+            // Runs off the UI thread; the cache dictionary is read and written under its own lock,
+            // so uploads that start together read a shared file once.
             var task = System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 // With no file path the task ends without setting any state, so the step ends only
@@ -521,27 +521,30 @@ namespace DeploymentTool.Operations
                 }
 
                 FirmwareFile firmwareFile;
-                // Files are split once per path and reused for every device that gets the same
-                // firmware.
-                if (_firmwareFiles.ContainsKey(device.FirmwareFilePath))
+                lock (_firmwareFiles)
                 {
-                    firmwareFile = _firmwareFiles[device.FirmwareFilePath];
-
-                }
-                else
-                {
-                    long fileSize;
-                    List<byte[]> chunks;
-                    if (!TryReadFirmwareFile(device.FirmwareFilePath, op.Connection.Information.UpgradeMaximumChunkSize, out fileSize, out chunks))
+                    // Files are split once per path and reused for every device that gets the same
+                    // firmware.
+                    if (_firmwareFiles.ContainsKey(device.FirmwareFilePath))
                     {
-                        op.SetFailed(OperationErrorType.FirmwareFileNotValid);
-                        return;
+                        firmwareFile = _firmwareFiles[device.FirmwareFilePath];
+
                     }
-                    firmwareFile = new FirmwareFile(device.FirmwareFilePath, fileSize, chunks);
-
-                    if (!_firmwareFiles.ContainsKey(firmwareFile.FilePath))
+                    else
                     {
-                        _firmwareFiles.Add(firmwareFile.FilePath, firmwareFile);
+                        long fileSize;
+                        List<byte[]> chunks;
+                        if (!TryReadFirmwareFile(device.FirmwareFilePath, op.Connection.Information.UpgradeMaximumChunkSize, out fileSize, out chunks))
+                        {
+                            op.SetFailed(OperationErrorType.FirmwareFileNotValid);
+                            return;
+                        }
+                        firmwareFile = new FirmwareFile(device.FirmwareFilePath, fileSize, chunks);
+
+                        if (!_firmwareFiles.ContainsKey(firmwareFile.FilePath))
+                        {
+                            _firmwareFiles.Add(firmwareFile.FilePath, firmwareFile);
+                        }
                     }
                 }
 
@@ -657,19 +660,19 @@ namespace DeploymentTool.Operations
         /// </summary>
         private bool TryReadFirmwareFile(string path, int maxChunkSize, out long size, out List<byte[]> chunks)
         {
-            // Returns false after showing an alert on the main window, which is reached from the
-            // worker task.
+            // Returns false after showing an alert on the main window; it runs in the worker task,
+            // so the alert is posted to the UI thread.
             string reason;
             if (!Utils.GetFileSize(path, out size, out reason))
             {
-                PopupHelper.ShowAlertDialog(Strings.Error, reason, Application.Current.MainWindow);
+                Application.Current.Dispatcher.BeginInvoke(new Action(() => PopupHelper.ShowAlertDialog(Strings.Error, reason, Application.Current.MainWindow)));
                 chunks = null;
                 return false;
             }
 
             if (!Utils.TryReadFirmwareFile(path, maxChunkSize, out chunks, out reason))
             {
-                PopupHelper.ShowAlertDialog(Strings.Error, reason, Application.Current.MainWindow);
+                Application.Current.Dispatcher.BeginInvoke(new Action(() => PopupHelper.ShowAlertDialog(Strings.Error, reason, Application.Current.MainWindow)));
                 return false;
             }
 

@@ -70,5 +70,23 @@ namespace DeploymentTool.Properties {
                 this["WindowHeight"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("admin")]
+        public string RecorderUsername {
+            get {
+                return ((string)(this["RecorderUsername"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("admin")]
+        public string RecorderPassword {
+            get {
+                return ((string)(this["RecorderPassword"]));
+            }
+        }
     }
 }

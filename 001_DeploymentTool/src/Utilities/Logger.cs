@@ -51,9 +51,8 @@ namespace DeploymentTool.Utilities
                     method = new StackFrame(2).GetMethod().Name;
                 }
 
-                // hh is the 12-hour clock with no AM/PM, so morning and evening entries look the
-                // same.
-                var dt = DateTime.Now.ToString("hh:mm:ss.fff");
+                // HH is the 24-hour clock, so morning and evening entries differ.
+                var dt = DateTime.Now.ToString("HH:mm:ss.fff");
                 var fullMessage = string.Format("{0} - {1} - {2} - {3}", dt, logLevel, method, message);
 
                 using (var sw = new StreamWriter(_logFilePath, true))

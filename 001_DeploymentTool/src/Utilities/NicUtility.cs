@@ -112,8 +112,11 @@ namespace DeploymentTool.Utilities
 
         private Task Discovery()
         {
-            // A new source is made each run; Stop cancels only the latest one.
+            // A new source is made each run and the previous one is disposed; Stop cancels only the
+            // latest one.
+            var previousCancellationTokenSource = GlobalCancellationTokenSource;
             GlobalCancellationTokenSource = new CancellationTokenSource();
+            previousCancellationTokenSource?.Dispose();
             return Task.Factory.StartNew(() =>
             {
                 bool lockTaken2 = false;
@@ -141,7 +144,8 @@ namespace DeploymentTool.Utilities
                     while (missingCount < 10 && !GlobalCancellationToken.IsCancellationRequested)
                     {
                         var task = Connection.DiscoveryStep(NIC.IP, GlobalCancellationToken);
-                        task.Wait();
+                        // Unlike Wait, WaitAny does not throw when the step faults or is cancelled.
+                        Task.WaitAny(task);
                         if (task.Status != TaskStatus.RanToCompletion)
                         {
                             missingCount++;

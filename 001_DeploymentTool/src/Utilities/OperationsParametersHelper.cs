@@ -108,8 +108,9 @@ namespace DeploymentTool.Utilities
         }
 
         /// <summary>
-        /// Joins as key=value with &amp;, with no URL encoding, so values containing &amp; or =
-        /// corrupt the string. A null dict or an empty one gives an empty string.
+        /// Joins as key=value with &amp;, each value URL-encoded so that &amp; or = in it stays part
+        /// of the value; a null value gives an empty one. A null dict or an empty one gives an
+        /// empty string.
         /// </summary>
         public static string DictToParametersString(Dictionary<string, string> dict)
         {
@@ -119,7 +120,7 @@ namespace DeploymentTool.Utilities
             }
             else
             {
-                return string.Join("&", dict.Select(s => $"{s.Key}={s.Value}"));
+                return string.Join("&", dict.Select(s => $"{s.Key}={Uri.EscapeDataString(s.Value ?? string.Empty)}"));
             }
         }
     }

@@ -725,7 +725,7 @@ namespace DeploymentTool.Utilities
         {
             try {
                 var tempPath = Path.GetTempPath();
-                var zip = ZipFile.Read(ZipPath);
+                using var zip = ZipFile.Read(ZipPath);
 
                 // Each call extracts into a new GUID-named folder under the temp path, so two
                 // packages never overwrite each other's files.

@@ -192,9 +192,11 @@ namespace DeploymentTool.ViewModel
 
         }
         private OnvifDevicesMessage LastOnvifDevicesMessage = new OnvifDevicesMessage();
+        // The message handler replaces LastOnvifDevicesMessage, so both sides lock this object.
+        private readonly object LastOnvifDevicesMessageLock = new object();
         private void ManageOnvifDevicesMessage(OnvifDevicesMessage obj)
         {
-            lock (LastOnvifDevicesMessage)
+            lock (LastOnvifDevicesMessageLock)
             {
                 LastOnvifDevicesMessage = obj;
             }
@@ -205,12 +207,11 @@ namespace DeploymentTool.ViewModel
             if (!obj.IsChecked.HasValue)
                 return;
 
-            // This return stops the whole loop at the first encoder, so devices after it are not
-            // changed either.
+            // Encoders are skipped, and the devices after one are still changed.
             foreach (var d in SelectedDevices)
             {
                 if (d.IsEncoder())
-                    return;
+                    continue;
 
                 if (obj.IsChecked.Value)
                     d.AddDefaultCameraChannel();
@@ -346,10 +347,8 @@ namespace DeploymentTool.ViewModel
         {
             var deviceConfigs = new List<DeviceConfiguration>();
             CookieContainer cookie;
-            // The cookie is read under the same lock the message handler uses. The handler
-            // replaces the field while holding the lock on the old instance, so the two lock
-            // different objects once a message has arrived.
-            lock (LastOnvifDevicesMessage)
+            // The cookie is read under the same lock the message handler uses.
+            lock (LastOnvifDevicesMessageLock)
             {
                 cookie = LastOnvifDevicesMessage.Cookie;
             }

@@ -53,7 +53,7 @@ namespace DeploymentTool.ViewModel.AddDevices
         }
 
         public Device Device => _dev;
-        public override string Description => string.Format(Device.Name);
+        public override string Description => Device.Name;
 
         public override DeviceClass? DeviceType => Device.DeviceClass;
 

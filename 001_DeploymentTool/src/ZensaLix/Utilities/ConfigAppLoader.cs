@@ -64,7 +64,8 @@ namespace ZensaLix.Utilities
 
             public bool SameProductVersion(string version)
             {
-                return version.StartsWith(Version);
+                // Compared whole part by whole part, so 1.10 is not taken for 1.1
+                return (version + ".").StartsWith(Version + ".");
             }
 
         }
@@ -173,6 +174,8 @@ namespace ZensaLix.Utilities
                     {
                         lock (Modules)
                         {
+                            // A new load replaces the modules of an earlier one
+                            Modules.Clear();
                             var req = (HttpWebRequest)WebRequest.Create(ManifestUri);
                             req.Timeout = 2000;
                             using (var resp = req.GetResponse())
@@ -277,8 +280,9 @@ namespace ZensaLix.Utilities
                                         }
                                     }
 
-                                    // Verify signature of the exe
+                                    // Verify signature of the exe and of the libraries it loads
                                     if (!CheckFile(exePath)) return false;
+                                    if (module.Files.Any(f => f.FileName.ToLower().EndsWith(".dll") && !CheckFile(CombineInDownloadPath(dlPath, f.FileName)))) return false;
                                     module.ExeFile = exePath;
                                 }
                             }
@@ -319,7 +323,7 @@ namespace ZensaLix.Utilities
         {
             var signedFile = WinTrust.VerifyEmbeddedSignature(filename);
             var cert = new X509Certificate2(filename);
-            return signedFile && cert.Subject.Contains("ZensaLix Corporation");
+            return signedFile && cert.GetNameInfo(X509NameType.SimpleName, false) == "ZensaLix Corporation";
         }
 
         /// <summary>
@@ -337,8 +341,9 @@ namespace ZensaLix.Utilities
                 if (IsInstalledInstanceVersion(mod.Name, file.FileVersion))
                 {
                     path = GetInstallLocation(mod.Name);
-                    exe = Directory.EnumerateFiles(path).FirstOrDefault(e => e.ToLower().EndsWith(".exe"));
-                    var filePath = Path.Combine(path, exe);
+                    // No install location, or no exe in it, counts as not installed
+                    exe = path == null ? null : Directory.EnumerateFiles(path).FirstOrDefault(e => e.ToLower().EndsWith(".exe"));
+                    var filePath = exe == null ? null : Path.Combine(path, exe);
                     if (File.Exists(filePath))
                     {
                         var fileInfo = FileVersionInfo.GetVersionInfo(filePath);
@@ -374,7 +379,7 @@ namespace ZensaLix.Utilities
                 }
             }
             // Run
-            Process.Start(CurrentModule.ExeFile, args);
+            Process.Start(CurrentModule.ExeFile, args)?.Dispose();
 
             return true;
         }
@@ -442,7 +447,7 @@ namespace ZensaLix.Utilities
                 {
                     using (RegistryKey subkey = uninstallKey2.OpenSubKey(iname))
                     {
-                        return subkey.GetValue(key).ToString();
+                        return subkey.GetValue(key)?.ToString();
                     }
                 }
             }
