@@ -207,9 +207,9 @@ namespace DeploymentTool.Connection
             Dictionary<string, string> output;
             lock (NetCamMngLock)
             {
-                string content;
+                string contentType;
                 int httpStatus;
-                int retVal = NetCamMng.ProcessDeploymentClientCmdToJsonDictionary("GetVersion", new Dictionary<string, string>(), null, out output, out content, out httpStatus);
+                int retVal = NetCamMng.ProcessDeploymentClientCmdToJsonDictionary("GetVersion", new Dictionary<string, string>(), null, out output, out contentType, out httpStatus);
                 if (retVal != 0 || httpStatus != 200 || !output.ContainsKey("version"))
                 {
                     return false;
