@@ -426,13 +426,13 @@ namespace ZensaLix.Utilities
 
         private static string GetInstalledInstanceName(string name)
         {
-            using (var uninstallKey1 = Registry.CurrentUser.OpenSubKey(installed_apps_registry_key))
+            using (var uninstallKey = Registry.CurrentUser.OpenSubKey(installed_apps_registry_key))
             {
-                if (uninstallKey1 == null) return null;
-                var subkeys = uninstallKey1.GetSubKeyNames();
-                foreach (var text in subkeys)
+                if (uninstallKey == null) return null;
+                var subkeys = uninstallKey.GetSubKeyNames();
+                foreach (var subkeyName in subkeys)
                 {
-                    if (text == name) return text;
+                    if (subkeyName == name) return subkeyName;
                 }
             }
             return null;
@@ -443,9 +443,9 @@ namespace ZensaLix.Utilities
             var iname = GetInstalledInstanceName(name);
             if (iname != null)
             {
-                using (var uninstallKey2 = Registry.CurrentUser.OpenSubKey(installed_apps_registry_key))
+                using (var uninstallKey = Registry.CurrentUser.OpenSubKey(installed_apps_registry_key))
                 {
-                    using (RegistryKey subkey = uninstallKey2.OpenSubKey(iname))
+                    using (RegistryKey subkey = uninstallKey.OpenSubKey(iname))
                     {
                         return subkey.GetValue(key)?.ToString();
                     }
