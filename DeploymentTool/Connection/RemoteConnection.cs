@@ -995,7 +995,7 @@ namespace DeploymentTool.Connection
 						}
 
 						var ifaces = jjson["interfaces"].Children().ToList();
-						List<NetworkInterfaceDescriptor> Ifaces = new List<NetworkInterfaceDescriptor>();
+						List<NetworkInterfaceDescriptor> interfaceDescriptors = new List<NetworkInterfaceDescriptor>();
 						foreach (var iface in ifaces)
 						{
 							try
@@ -1006,7 +1006,7 @@ namespace DeploymentTool.Connection
 								var hwAddr = iface["hwAddr"].ToString();
 								var isCameraNetwork = bool.Parse(iface["isCameraNetwork"].ToString());
 								NetworkInterfaceDescriptor ni = new NetworkInterfaceDescriptor(id,ipAddr,netmask,hwAddr,isCameraNetwork);
-								Ifaces.Add(ni);
+								interfaceDescriptors.Add(ni);
 							}
 							catch(Exception)
 							{
@@ -1016,7 +1016,7 @@ namespace DeploymentTool.Connection
 						}
 						Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, (System.Action)(() =>
 						{
-							foreach(var i in Ifaces)
+							foreach(var i in interfaceDescriptors)
 							{
 								if (!Information.Interfaces.Any(e => e.MACAddress == i.MACAddress))
 								{
