@@ -1,5 +1,0 @@
-using DeploymentTool.Utilities;
-
-namespace DeploymentTool.Operations
-{
-}
