@@ -44,7 +44,7 @@ namespace DeploymentTool
         private bool? _originalDHCP;
         private string _originalVersion;
 
-        private bool _islIpAddressValid;
+        private bool _isIpAddressValid;
         private bool _isIpAddressDuplicated;
         private bool _isNetmaskValid;
         private bool _isGatewayValid;
@@ -1017,13 +1017,13 @@ namespace DeploymentTool
         {
             get
             {
-                return _islIpAddressValid;
+                return _isIpAddressValid;
             }
             set
             {
-                if (value != _islIpAddressValid)
+                if (value != _isIpAddressValid)
                 {
-                    _islIpAddressValid = value;
+                    _isIpAddressValid = value;
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsIpAddressValid)));
                 }
             }
@@ -1142,7 +1142,7 @@ namespace DeploymentTool
             {
                 // Uses the backing fields, so the value reflects the last assignment made through
                 // the validity setters.
-                return IsNameValid && _islIpAddressValid && _isNetmaskValid && _isGatewayValid && _isDNS1Valid && _isDNS2Valid && _isMACAddressValid;
+                return IsNameValid && _isIpAddressValid && _isNetmaskValid && _isGatewayValid && _isDNS1Valid && _isDNS2Valid && _isMACAddressValid;
             }
         }
         #endregion
