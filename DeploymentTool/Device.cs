@@ -74,8 +74,7 @@ namespace DeploymentTool
                 }
             }
 
-            var joinedOperationsDescription = String.Join(", ", descriptions);
-            return joinedOperationsDescription;
+            return String.Join(", ", descriptions);
         }
 
         private static string GetOperationCompletedDescription(OperationType type)
