@@ -158,7 +158,7 @@ namespace DeploymentTool.Operations
             // if any failed, completed once every step is Completed.
             foreach (var operation in _operations.ToList())
             {
-                var completedOps = operation.Operations.Where(o => o.isFinishedWithErrors());
+                var failedOps = operation.Operations.Where(o => o.isFinishedWithErrors());
                 var stoppedOps = operation.Operations.Where(o => o.IsStopped());
                 var completedSuccOps = operation.Operations.Where(o => o.IsCompleted());
 
@@ -205,9 +205,9 @@ namespace DeploymentTool.Operations
                 else
                 {
                     // Only the first failed step's description becomes the device error message.
-                    if (completedOps.Any())
+                    if (failedOps.Any())
                     {
-                        var op = completedOps.FirstOrDefault();
+                        var op = failedOps.FirstOrDefault();
                         operation.Device.SetStatus(DeviceStatus.Error);
                         operation.Device.ErrorMessage = op.GetErrorDescription();
                         _operations.Remove(operation);
