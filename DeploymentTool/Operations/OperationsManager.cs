@@ -567,7 +567,7 @@ namespace DeploymentTool.Operations
 
                     if (chunkIndex == 1)
                     {
-                        int crt_port;
+                        int httpStatus;
                         string invalidReason;
 
                         var chunkParams = OperationsParametersHelper.
@@ -575,7 +575,7 @@ namespace DeploymentTool.Operations
                                 firmwareFile.FileSize, chunk.Length);
                         Logger.Log(LogLevels.Info,$"Calling Upgrade Start for IP {chunkParams["IP"]}");
                         if (!op.Connection.SendFirmwareUpgradeStart(chunkParams,
-                            chunk, token, out crt_port, out invalidReason, out upgradeSessionGuid))
+                            chunk, token, out httpStatus, out invalidReason, out upgradeSessionGuid))
                         {
                             WriteToOutputWindow("ExecuteSendFirmwareUpgradeOperation","FIRST CHUNK ERROR ("
                                                                                       + chunkParams["IP"] + ")");
@@ -596,14 +596,14 @@ namespace DeploymentTool.Operations
                     }
                     else
                     {
-                        int crt_port;
+                        int httpStatus;
                         string invalidReason;
                         var chunkParams = OperationsParametersHelper.
                             CreateFirmwareUpgradeChunkOperationDictParams(upgradeSessionGuid, chunk.Length,
                                 chunkIndex, chunkIndex == firmwareFile.Chunks.Count);
 
                         if (!op.Connection.SendFirmwareUpgradeChunk(chunkParams, chunk, token,
-                            out crt_port, out invalidReason))
+                            out httpStatus, out invalidReason))
                         {
                             WriteToOutputWindow(
                                 "ExecuteSendFirmwareUpgradeOperation",
