@@ -279,7 +279,6 @@ namespace DeploymentTool.Operations
                     }
                     else
                     {
-                        var deviceStatus = op.Device.Status;
                         foreach (var opFwUpg in op.Operations.Where(o => o is SendFirmwareUpgradeOperation))
                         {
                             if (opFwUpg.Status == OperationBaseStatus.Started)
@@ -648,7 +647,6 @@ namespace DeploymentTool.Operations
                     chunkIndex++;
                 }
 
-                var status = device.Status;
                 // FirmwareSent lets CheckBaseOperationsCompleted close the step and frees the
                 // upload slot.
                 device.SetStatus(DeviceStatus.FirmwareSent);
