@@ -158,7 +158,7 @@ namespace DeploymentTool.Operations
             // if any failed, completed once every step is Completed.
             foreach (var operation in _operations.ToList())
             {
-                var completedOps = operation.Operations.Where(o => o.isFinishedWithErrors());
+                var failedOps = operation.Operations.Where(o => o.isFinishedWithErrors());
                 var stoppedOps = operation.Operations.Where(o => o.IsStopped());
                 var completedSuccOps = operation.Operations.Where(o => o.IsCompleted());
 
@@ -205,9 +205,9 @@ namespace DeploymentTool.Operations
                 else
                 {
                     // Only the first failed step's description becomes the device error message.
-                    if (completedOps.Any())
+                    if (failedOps.Any())
                     {
-                        var op = completedOps.FirstOrDefault();
+                        var op = failedOps.FirstOrDefault();
                         operation.Device.SetStatus(DeviceStatus.Error);
                         operation.Device.ErrorMessage = op.GetErrorDescription();
                         _operations.Remove(operation);
@@ -279,7 +279,6 @@ namespace DeploymentTool.Operations
                     }
                     else
                     {
-                        var deviceStatus = op.Device.Status;
                         foreach (var opFwUpg in op.Operations.Where(o => o is SendFirmwareUpgradeOperation))
                         {
                             if (opFwUpg.Status == OperationBaseStatus.Started)
@@ -567,7 +566,7 @@ namespace DeploymentTool.Operations
 
                     if (chunkIndex == 1)
                     {
-                        int crt_port;
+                        int httpStatus;
                         string invalidReason;
 
                         var chunkParams = OperationsParametersHelper.
@@ -575,7 +574,7 @@ namespace DeploymentTool.Operations
                                 firmwareFile.FileSize, chunk.Length);
                         Logger.Log(LogLevels.Info,$"Calling Upgrade Start for IP {chunkParams["IP"]}");
                         if (!op.Connection.SendFirmwareUpgradeStart(chunkParams,
-                            chunk, token, out crt_port, out invalidReason, out upgradeSessionGuid))
+                            chunk, token, out httpStatus, out invalidReason, out upgradeSessionGuid))
                         {
                             WriteToOutputWindow("ExecuteSendFirmwareUpgradeOperation","FIRST CHUNK ERROR ("
                                                                                       + chunkParams["IP"] + ")");
@@ -596,14 +595,14 @@ namespace DeploymentTool.Operations
                     }
                     else
                     {
-                        int crt_port;
+                        int httpStatus;
                         string invalidReason;
                         var chunkParams = OperationsParametersHelper.
                             CreateFirmwareUpgradeChunkOperationDictParams(upgradeSessionGuid, chunk.Length,
                                 chunkIndex, chunkIndex == firmwareFile.Chunks.Count);
 
                         if (!op.Connection.SendFirmwareUpgradeChunk(chunkParams, chunk, token,
-                            out crt_port, out invalidReason))
+                            out httpStatus, out invalidReason))
                         {
                             WriteToOutputWindow(
                                 "ExecuteSendFirmwareUpgradeOperation",
@@ -648,7 +647,6 @@ namespace DeploymentTool.Operations
                     chunkIndex++;
                 }
 
-                var status = device.Status;
                 // FirmwareSent lets CheckBaseOperationsCompleted close the step and frees the
                 // upload slot.
                 device.SetStatus(DeviceStatus.FirmwareSent);
