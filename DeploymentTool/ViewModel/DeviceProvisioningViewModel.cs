@@ -550,14 +550,14 @@ namespace DeploymentTool.ViewModel
                 }
                 else if (descriptor.Idcp != null)
                 {
-                    var model_i = descriptor.Idcp.Model;
-                    var type_i = descriptor.Idcp.Type;
+                    var idcpModel = descriptor.Idcp.Model;
+                    var idcpType = descriptor.Idcp.Type;
                     // A device is compatible only when both ModelID and SubModelID match the
                     // package. For example, a matching model with a different type is rejected.
-                    if (devicesToUpgrade.Any(s => s.ModelID != model_i || s.SubModelID != type_i))
+                    if (devicesToUpgrade.Any(s => s.ModelID != idcpModel || s.SubModelID != idcpType))
                     {
-                        var devicesNotCompatible = devicesToUpgrade.Where(d => d.ModelID != model_i || d.SubModelID != type_i);
-                        devicesToUpgrade = devicesToUpgrade.Where(d => d.ModelID == model_i && d.SubModelID == type_i).ToList();
+                        var devicesNotCompatible = devicesToUpgrade.Where(d => d.ModelID != idcpModel || d.SubModelID != idcpType);
+                        devicesToUpgrade = devicesToUpgrade.Where(d => d.ModelID == idcpModel && d.SubModelID == idcpType).ToList();
                         if (devicesToUpgrade.Count() == 0)
                         {
                             PopupHelper.ShowAlertDialog(Strings.Error, Strings.FwUpgrade_NoSelectedDevicesCompatible, Application.Current.MainWindow);
