@@ -318,9 +318,9 @@ namespace DeploymentTool.ViewModel
 
             // The dialog below is shown only when the task result is true; the continuation runs
             // off the UI thread, so the popup is marshalled to the dispatcher.
-            CurrentConnection.SendBlinkCommand(SelectedDevices.Where(d => d.CanSendBlink).ToList()).ContinueWith(a =>
+            CurrentConnection.SendBlinkCommand(SelectedDevices.Where(d => d.CanSendBlink).ToList()).ContinueWith(blinkTask =>
             {
-                if (a.Result == true)
+                if (blinkTask.Result == true)
                 {
                     Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                     {
