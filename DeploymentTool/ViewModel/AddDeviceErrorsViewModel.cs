@@ -80,14 +80,14 @@ namespace DeploymentTool.ViewModel
 		/// <summary>
 		/// Initializes a new instance of the <see cref="AddDeviceErrorItem"/> class.
 		/// </summary>
-		/// <param name="t">The t.</param>
+		/// <param name="type">The type.</param>
 		/// <param name="name">The name.</param>
 		/// <param name="error">The error.</param>
-		public AddDeviceErrorItem(DeviceClass t, string name, string error)
+		public AddDeviceErrorItem(DeviceClass type, string name, string error)
 		{
 			// All three values are fixed at construction; an item never changes after it is
 			// listed.
-			Type = t;
+			Type = type;
 			Name = name;
 			Error = error;
 		}
