@@ -773,7 +773,7 @@ namespace DeploymentTool.ViewModel
             get
             {
                 //number of available licenses on connected dvr/lteps.
-                return string.Format(Strings.AddDevices_SelectDevices, NumberOfAvailableLicenses, NumberOfSelectedItems); ;
+                return string.Format(Strings.AddDevices_SelectDevices, NumberOfAvailableLicenses, NumberOfSelectedItems);
             }
         }
 
