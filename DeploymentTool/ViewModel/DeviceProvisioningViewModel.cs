@@ -318,9 +318,9 @@ namespace DeploymentTool.ViewModel
 
             // The dialog below is shown only when the task result is true; the continuation runs
             // off the UI thread, so the popup is marshalled to the dispatcher.
-            CurrentConnection.SendBlinkCommand(SelectedDevices.Where(d => d.CanSendBlink).ToList()).ContinueWith(a =>
+            CurrentConnection.SendBlinkCommand(SelectedDevices.Where(d => d.CanSendBlink).ToList()).ContinueWith(blinkTask =>
             {
-                if (a.Result == true)
+                if (blinkTask.Result == true)
                 {
                     Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                     {
@@ -550,14 +550,14 @@ namespace DeploymentTool.ViewModel
                 }
                 else if (descriptor.Idcp != null)
                 {
-                    var model_i = descriptor.Idcp.Model;
-                    var type_i = descriptor.Idcp.Type;
+                    var idcpModel = descriptor.Idcp.Model;
+                    var idcpType = descriptor.Idcp.Type;
                     // A device is compatible only when both ModelID and SubModelID match the
                     // package. For example, a matching model with a different type is rejected.
-                    if (devicesToUpgrade.Any(s => s.ModelID != model_i || s.SubModelID != type_i))
+                    if (devicesToUpgrade.Any(s => s.ModelID != idcpModel || s.SubModelID != idcpType))
                     {
-                        var devicesNotCompatible = devicesToUpgrade.Where(d => d.ModelID != model_i || d.SubModelID != type_i);
-                        devicesToUpgrade = devicesToUpgrade.Where(d => d.ModelID == model_i && d.SubModelID == type_i).ToList();
+                        var devicesNotCompatible = devicesToUpgrade.Where(d => d.ModelID != idcpModel || d.SubModelID != idcpType);
+                        devicesToUpgrade = devicesToUpgrade.Where(d => d.ModelID == idcpModel && d.SubModelID == idcpType).ToList();
                         if (devicesToUpgrade.Count() == 0)
                         {
                             PopupHelper.ShowAlertDialog(Strings.Error, Strings.FwUpgrade_NoSelectedDevicesCompatible, Application.Current.MainWindow);
