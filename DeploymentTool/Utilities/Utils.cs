@@ -26,16 +26,16 @@ namespace DeploymentTool.Utilities
 
         class InterfaceVersion
         {
-            public int A, B, C, D;
+            public int Major, Minor, Build, Revision;
 
             public bool IsValid { get; protected set; }
 
-            public InterfaceVersion(int a, int b, int c, int d)
+            public InterfaceVersion(int major, int minor, int build, int revision)
             {
-                A = a;
-                B = b;
-                C = c;
-                D = d;
+                Major = major;
+                Minor = minor;
+                Build = build;
+                Revision = revision;
                 IsValid = true;
             }
 
@@ -46,24 +46,24 @@ namespace DeploymentTool.Utilities
             public InterfaceVersion(string version)
             {
                 IsValid = false;
-                A = B = C = D = 0;
+                Major = Minor = Build = Revision = 0;
                 var versionParts = version.Split('.');
                 if (versionParts.Count() != 4)
                     return;
-                if (!int.TryParse(versionParts[0], out A))
+                if (!int.TryParse(versionParts[0], out Major))
                     return;
-                if (!int.TryParse(versionParts[1], out B))
+                if (!int.TryParse(versionParts[1], out Minor))
                     return;
-                if (!int.TryParse(versionParts[2], out C))
+                if (!int.TryParse(versionParts[2], out Build))
                     return;
-                if (!int.TryParse(versionParts[3], out D))
+                if (!int.TryParse(versionParts[3], out Revision))
                     return;
                 IsValid = true;
             }
 
             public bool IsInterfaceCompatible(InterfaceVersion v2)
             {
-                return (A == v2.A && B == v2.B && C <= v2.C);
+                return (Major == v2.Major && Minor == v2.Minor && Build <= v2.Build);
             }
         }
 
