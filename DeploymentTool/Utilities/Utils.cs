@@ -153,7 +153,7 @@ namespace DeploymentTool.Utilities
                 if (device["canSetMAC"] != null)
                     canSetMAC = bool.Parse(device["canSetMAC"].ToString());
                 // The name length defaults to 15 when the list gives none.
-                int maxNameLength = 15;
+                int maxNameLength = Constants.MaxNameLengthOldDevices;
                 if (device["MaxNameLength"] != null)
                     maxNameLength = int.Parse(device["MaxNameLength"].ToString());
                 bool canSetDns1 = false;
