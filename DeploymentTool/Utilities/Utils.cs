@@ -626,11 +626,10 @@ namespace DeploymentTool.Utilities
             //e.g. GetAddressPart("192.168.0.15");
             //will return 15
             try {
-                var s = ip.LastIndexOf(".");
-                string netPart = ip.Substring(0, s);
-                string addressPart = ip.Substring(s + 1, ip.Length - (s + 1));
-                var p = Convert.ToInt32(addressPart);
-                return p;
+                var lastDot = ip.LastIndexOf(".");
+                string netPart = ip.Substring(0, lastDot);
+                string addressPart = ip.Substring(lastDot + 1, ip.Length - (lastDot + 1));
+                return Convert.ToInt32(addressPart);
             }
             catch (Exception ex) {
                 Logger.LogException(ex);
@@ -641,9 +640,8 @@ namespace DeploymentTool.Utilities
         public static string GetNetworkPart(string ip)
         {
             try {
-                var s = ip.LastIndexOf(".");
-                string netPart = ip.Substring(0, s);
-                return netPart;
+                var lastDot = ip.LastIndexOf(".");
+                return ip.Substring(0, lastDot);
             }
             catch (Exception ex) {
                 Logger.LogException(ex);
