@@ -669,22 +669,22 @@ namespace DeploymentTool.Utilities
             var increment = 0;
 
             for (var i = startAtPart; i < startAtPart + count; i++) {
-                var net = networkPart + "." + (i + increment);
-                while (IsIpAlreadyInUse(devices, net)) {
+                var candidateIp = networkPart + "." + (i + increment);
+                while (IsIpAlreadyInUse(devices, candidateIp)) {
                     increment++;
                     if (i + increment > 254)
                         return false;
-                    net = networkPart + "." + (i + increment);
+                    candidateIp = networkPart + "." + (i + increment);
                 }
             }
 
             return true;
         }
 
-        public static bool IsIpAlreadyInUse(ObservableCollection<Device> devices, string network)
+        public static bool IsIpAlreadyInUse(ObservableCollection<Device> devices, string ip)
         {
             foreach (var device in devices) {
-                if (device.IpAddress == network)
+                if (device.IpAddress == ip)
                     return true;
             }
             return false;
@@ -698,12 +698,12 @@ namespace DeploymentTool.Utilities
         {
             var networkPart = GetNetworkPart(ip);
             var addressPart = GetAddressPart(ip) + 1;
-            var network = networkPart + "." + addressPart;
-            while (IsIpAlreadyInUse(devices, network)) {
+            var nextIp = networkPart + "." + addressPart;
+            while (IsIpAlreadyInUse(devices, nextIp)) {
                 addressPart++;
-                network = networkPart + "." + addressPart;
+                nextIp = networkPart + "." + addressPart;
             }
-            return network;
+            return nextIp;
         }
 
         public static void WriteToOutputWindow(string message)
