@@ -772,15 +772,15 @@ namespace DeploymentTool.Utilities
 
                     descriptor.Ccm = new UpgradeFileDescriptor.CcmNode(vendorNode.InnerText, manufacturerIdNode.InnerText);
 
-                    XmlNodeList compatiblityDevicesNode = doc.DocumentElement.SelectNodes("/upgrade/CCM/compatibilityList/device");
+                    XmlNodeList compatibleDeviceNodes = doc.DocumentElement.SelectNodes("/upgrade/CCM/compatibilityList/device");
 
-                    for (int i = 0; i < compatiblityDevicesNode.Count; i++)
+                    for (int i = 0; i < compatibleDeviceNodes.Count; i++)
                     {
-                        var cd = compatiblityDevicesNode[i];
+                        var deviceNode = compatibleDeviceNodes[i];
 
-                        var modelName = cd.SelectSingleNode("modelName");   
-                        var modelIdNode = cd.SelectSingleNode("modelId");
-                        var subModelIdNode = cd.SelectSingleNode("submodelId");
+                        var modelNameNode = deviceNode.SelectSingleNode("modelName");   
+                        var modelIdNode = deviceNode.SelectSingleNode("modelId");
+                        var subModelIdNode = deviceNode.SelectSingleNode("submodelId");
 
                         int modelId;
                         // Model and submodel ids in the compatibility list are also hex, and fall
@@ -790,7 +790,7 @@ namespace DeploymentTool.Utilities
                         int subModelId;
                         int.TryParse(subModelIdNode.InnerText, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out subModelId);
 
-                        descriptor.Ccm.AddDeviceCompatible(modelName.InnerText, modelId, subModelId);
+                        descriptor.Ccm.AddDeviceCompatible(modelNameNode.InnerText, modelId, subModelId);
                     }
                 }
 
