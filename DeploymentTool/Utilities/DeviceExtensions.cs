@@ -96,34 +96,34 @@ namespace DeploymentTool.Utilities
         {
             foreach (Device device in devices)
             {
-                List<int> c = new List<int>();
+                List<int> channels = new List<int>();
                 // Two entries that both have an empty MAC never match by IP; one of them must
                 // carry a MAC.
-                foreach (var _ in from e in cameras
+                foreach (var camera in from e in cameras
                                   where
                     (e.MACAddress != string.Empty && device.MACAddress != string.Empty && e.MACAddress.ToLower() == device.MACAddress.ToLower()) ||
                     ((e.MACAddress != string.Empty || device.MACAddress != string.Empty) && device.IpAddress == e.IP)
                                   select e)
                 {
-                    c.Add(_.Channel);
+                    channels.Add(camera.Channel);
                 }
 
                 // Compared as sorted sequences, so order does not matter but duplicate channels
                 // do.
-                if (!c.OrderBy(x => x).SequenceEqual(device.OriginalChannelsAdded.OrderBy(x => x)))
+                if (!channels.OrderBy(x => x).SequenceEqual(device.OriginalChannelsAdded.OrderBy(x => x)))
                 {
                     device.SetStatus(DeviceStatus.None);
 
                     if (!device.IsChannelsAddedChanged)
                     {
-                        device.ChannelsAdded = new List<int>(c);
+                        device.ChannelsAdded = new List<int>(channels);
                     }
                     else
                     {
                         // The user's own additions are taken against the old baseline before it is
                         // overwritten further down.
                         var newCameras = device.ChannelsAdded.Except(device.OriginalChannelsAdded);
-                        device.ChannelsAdded = new List<int>(c);
+                        device.ChannelsAdded = new List<int>(channels);
                         foreach (int cam in newCameras)
                         {
                             if (!device.ChannelsAdded.Contains(cam))
@@ -134,7 +134,7 @@ namespace DeploymentTool.Utilities
                     }
                     // The baseline is updated last, after the user's additions were computed from
                     // the previous one.
-                    device.OriginalChannelsAdded = new List<int>(c);
+                    device.OriginalChannelsAdded = new List<int>(channels);
                 }
             }
         }
