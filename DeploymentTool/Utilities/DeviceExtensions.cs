@@ -256,14 +256,13 @@ namespace DeploymentTool.Utilities
                 // 1.2.4) Delete the ONVIF-Dev
                 if (d1.DiscoveryProtocol == "WS-Discovery" || d2.DiscoveryProtocol == "WS-Discovery")
                 {
-                    // Despite the name, this picks the entry whose protocol is not WS-Discovery
-                    // when d1 is WS-Discovery; the other one supplies its SigPort. The returned
-                    // object is mutated in place.
-                    Device wsDevice = d1.DiscoveryProtocol == "WS-Discovery" ? d2 : d1;
-                    Device notWsDevice = wsDevice == d1 ? d2 : d1;
-                    wsDevice.SupportsOnvif = true;
-                    wsDevice.OnvifPort = notWsDevice.SigPort;
-                    return wsDevice;
+                    // This picks the entry whose protocol is not WS-Discovery; the WS-Discovery one
+                    // supplies its SigPort. The returned object is mutated in place.
+                    Device preferredDevice = d1.DiscoveryProtocol == "WS-Discovery" ? d2 : d1;
+                    Device wsDiscoveryDevice = preferredDevice == d1 ? d2 : d1;
+                    preferredDevice.SupportsOnvif = true;
+                    preferredDevice.OnvifPort = wsDiscoveryDevice.SigPort;
+                    return preferredDevice;
                 }
             }
 
