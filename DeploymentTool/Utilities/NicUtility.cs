@@ -269,7 +269,7 @@ namespace DeploymentTool.Utilities
                             // Hysteresis: a device that was not edited is dropped only after being
                             // missed in NHysteresis runs in a row. The equality check means a
                             // threshold of 0 never removes anything.
-                            var maxmissingDevices = CommandLineArgumentsHelper.NHysteresis;
+                            var maxMissedRuns = CommandLineArgumentsHelper.NHysteresis;
                             if (missingDevices == null) missingDevices = new Dictionary<Device, int>();
                             // Iterates over a copy because Devices is modified inside the loop.
                             foreach (var d in Devices.ToList())
@@ -289,7 +289,7 @@ namespace DeploymentTool.Utilities
                                             missingDevices[d]++;
                                         }
 
-                                        if (missingDevices.ContainsKey(d) && missingDevices[d] == maxmissingDevices)
+                                        if (missingDevices.ContainsKey(d) && missingDevices[d] == maxMissedRuns)
                                         {
                                             missingDevices.Remove(d);
                                             Devices.Remove(d);
