@@ -176,14 +176,13 @@ namespace DeploymentTool.Utilities
         /// </summary>
         private static RadWindow CreateRadWindow(string header, ContentControl owner, object icon)
         {
-            RadWindow radWindow = new RadWindow()
+            return new RadWindow()
             {
                 Icon = icon,
                 Header = header,
                 WindowStartupLocation = WindowStartupLocation.CenterOwner,
                 Owner = owner
             };
-            return radWindow;
         }
     }
 }
