@@ -567,7 +567,7 @@ namespace DeploymentTool.Utilities
         public static string FormatMacAddress(string macAddress)
         {
             if ((macAddress.Length == 12) && IsMACAddressWithoutSeparators(macAddress))
-                macAddress = AddMACAddressColumns(macAddress);
+                macAddress = AddMACAddressColons(macAddress);
             if ((macAddress.Length == 17) && IsValidMACAddress(macAddress))
                 macAddress = macAddress.ToLower();
             return macAddress;
@@ -586,7 +586,7 @@ namespace DeploymentTool.Utilities
         /// <summary>
         /// Returns "" for any length other than 12. It does not check that the characters are hex.
         /// </summary>
-        public static string AddMACAddressColumns(string mac)
+        public static string AddMACAddressColons(string mac)
         {
             if (mac.Length != 12)
                 return "";
