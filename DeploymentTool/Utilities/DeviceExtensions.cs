@@ -96,34 +96,34 @@ namespace DeploymentTool.Utilities
         {
             foreach (Device device in devices)
             {
-                List<int> c = new List<int>();
+                List<int> channels = new List<int>();
                 // Two entries that both have an empty MAC never match by IP; one of them must
                 // carry a MAC.
-                foreach (var _ in from e in cameras
+                foreach (var camera in from e in cameras
                                   where
                     (e.MACAddress != string.Empty && device.MACAddress != string.Empty && e.MACAddress.ToLower() == device.MACAddress.ToLower()) ||
                     ((e.MACAddress != string.Empty || device.MACAddress != string.Empty) && device.IpAddress == e.IP)
                                   select e)
                 {
-                    c.Add(_.Channel);
+                    channels.Add(camera.Channel);
                 }
 
                 // Compared as sorted sequences, so order does not matter but duplicate channels
                 // do.
-                if (!c.OrderBy(x => x).SequenceEqual(device.OriginalChannelsAdded.OrderBy(x => x)))
+                if (!channels.OrderBy(x => x).SequenceEqual(device.OriginalChannelsAdded.OrderBy(x => x)))
                 {
                     device.SetStatus(DeviceStatus.None);
 
                     if (!device.IsChannelsAddedChanged)
                     {
-                        device.ChannelsAdded = new List<int>(c);
+                        device.ChannelsAdded = new List<int>(channels);
                     }
                     else
                     {
                         // The user's own additions are taken against the old baseline before it is
                         // overwritten further down.
                         var newCameras = device.ChannelsAdded.Except(device.OriginalChannelsAdded);
-                        device.ChannelsAdded = new List<int>(c);
+                        device.ChannelsAdded = new List<int>(channels);
                         foreach (int cam in newCameras)
                         {
                             if (!device.ChannelsAdded.Contains(cam))
@@ -134,7 +134,7 @@ namespace DeploymentTool.Utilities
                     }
                     // The baseline is updated last, after the user's additions were computed from
                     // the previous one.
-                    device.OriginalChannelsAdded = new List<int>(c);
+                    device.OriginalChannelsAdded = new List<int>(channels);
                 }
             }
         }
@@ -256,14 +256,13 @@ namespace DeploymentTool.Utilities
                 // 1.2.4) Delete the ONVIF-Dev
                 if (d1.DiscoveryProtocol == "WS-Discovery" || d2.DiscoveryProtocol == "WS-Discovery")
                 {
-                    // Despite the name, this picks the entry whose protocol is not WS-Discovery
-                    // when d1 is WS-Discovery; the other one supplies its SigPort. The returned
-                    // object is mutated in place.
-                    Device wsDevice = d1.DiscoveryProtocol == "WS-Discovery" ? d2 : d1;
-                    Device notWsDevice = wsDevice == d1 ? d2 : d1;
-                    wsDevice.SupportsOnvif = true;
-                    wsDevice.OnvifPort = notWsDevice.SigPort;
-                    return wsDevice;
+                    // This picks the entry whose protocol is not WS-Discovery; the WS-Discovery one
+                    // supplies its SigPort. The returned object is mutated in place.
+                    Device preferredDevice = d1.DiscoveryProtocol == "WS-Discovery" ? d2 : d1;
+                    Device wsDiscoveryDevice = preferredDevice == d1 ? d2 : d1;
+                    preferredDevice.SupportsOnvif = true;
+                    preferredDevice.OnvifPort = wsDiscoveryDevice.SigPort;
+                    return preferredDevice;
                 }
             }
 

@@ -26,16 +26,16 @@ namespace DeploymentTool.Utilities
 
         class InterfaceVersion
         {
-            public int A, B, C, D;
+            public int Major, Minor, Build, Revision;
 
             public bool IsValid { get; protected set; }
 
-            public InterfaceVersion(int a, int b, int c, int d)
+            public InterfaceVersion(int major, int minor, int build, int revision)
             {
-                A = a;
-                B = b;
-                C = c;
-                D = d;
+                Major = major;
+                Minor = minor;
+                Build = build;
+                Revision = revision;
                 IsValid = true;
             }
 
@@ -46,24 +46,24 @@ namespace DeploymentTool.Utilities
             public InterfaceVersion(string version)
             {
                 IsValid = false;
-                A = B = C = D = 0;
+                Major = Minor = Build = Revision = 0;
                 var versionParts = version.Split('.');
                 if (versionParts.Count() != 4)
                     return;
-                if (!int.TryParse(versionParts[0], out A))
+                if (!int.TryParse(versionParts[0], out Major))
                     return;
-                if (!int.TryParse(versionParts[1], out B))
+                if (!int.TryParse(versionParts[1], out Minor))
                     return;
-                if (!int.TryParse(versionParts[2], out C))
+                if (!int.TryParse(versionParts[2], out Build))
                     return;
-                if (!int.TryParse(versionParts[3], out D))
+                if (!int.TryParse(versionParts[3], out Revision))
                     return;
                 IsValid = true;
             }
 
             public bool IsInterfaceCompatible(InterfaceVersion v2)
             {
-                return (A == v2.A && B == v2.B && C <= v2.C);
+                return (Major == v2.Major && Minor == v2.Minor && Build <= v2.Build);
             }
         }
 
@@ -153,7 +153,7 @@ namespace DeploymentTool.Utilities
                 if (device["canSetMAC"] != null)
                     canSetMAC = bool.Parse(device["canSetMAC"].ToString());
                 // The name length defaults to 15 when the list gives none.
-                int maxNameLength = 15;
+                int maxNameLength = Constants.MaxNameLengthOldDevices;
                 if (device["MaxNameLength"] != null)
                     maxNameLength = int.Parse(device["MaxNameLength"].ToString());
                 bool canSetDns1 = false;
@@ -567,7 +567,7 @@ namespace DeploymentTool.Utilities
         public static string FormatMacAddress(string macAddress)
         {
             if ((macAddress.Length == 12) && IsMACAddressWithoutSeparators(macAddress))
-                macAddress = AddMACAddressColumns(macAddress);
+                macAddress = AddMACAddressColons(macAddress);
             if ((macAddress.Length == 17) && IsValidMACAddress(macAddress))
                 macAddress = macAddress.ToLower();
             return macAddress;
@@ -586,7 +586,7 @@ namespace DeploymentTool.Utilities
         /// <summary>
         /// Returns "" for any length other than 12. It does not check that the characters are hex.
         /// </summary>
-        public static string AddMACAddressColumns(string mac)
+        public static string AddMACAddressColons(string mac)
         {
             if (mac.Length != 12)
                 return "";
@@ -626,11 +626,10 @@ namespace DeploymentTool.Utilities
             //e.g. GetAddressPart("192.168.0.15");
             //will return 15
             try {
-                var s = ip.LastIndexOf(".");
-                string netPart = ip.Substring(0, s);
-                string addressPart = ip.Substring(s + 1, ip.Length - (s + 1));
-                var p = Convert.ToInt32(addressPart);
-                return p;
+                var lastDot = ip.LastIndexOf(".");
+                string netPart = ip.Substring(0, lastDot);
+                string addressPart = ip.Substring(lastDot + 1, ip.Length - (lastDot + 1));
+                return Convert.ToInt32(addressPart);
             }
             catch (Exception ex) {
                 Logger.LogException(ex);
@@ -641,9 +640,8 @@ namespace DeploymentTool.Utilities
         public static string GetNetworkPart(string ip)
         {
             try {
-                var s = ip.LastIndexOf(".");
-                string netPart = ip.Substring(0, s);
-                return netPart;
+                var lastDot = ip.LastIndexOf(".");
+                return ip.Substring(0, lastDot);
             }
             catch (Exception ex) {
                 Logger.LogException(ex);
@@ -671,22 +669,22 @@ namespace DeploymentTool.Utilities
             var increment = 0;
 
             for (var i = startAtPart; i < startAtPart + count; i++) {
-                var net = networkPart + "." + (i + increment);
-                while (IsIpAlreadyInUse(devices, net)) {
+                var candidateIp = networkPart + "." + (i + increment);
+                while (IsIpAlreadyInUse(devices, candidateIp)) {
                     increment++;
                     if (i + increment > 254)
                         return false;
-                    net = networkPart + "." + (i + increment);
+                    candidateIp = networkPart + "." + (i + increment);
                 }
             }
 
             return true;
         }
 
-        public static bool IsIpAlreadyInUse(ObservableCollection<Device> devices, string network)
+        public static bool IsIpAlreadyInUse(ObservableCollection<Device> devices, string ip)
         {
             foreach (var device in devices) {
-                if (device.IpAddress == network)
+                if (device.IpAddress == ip)
                     return true;
             }
             return false;
@@ -700,12 +698,12 @@ namespace DeploymentTool.Utilities
         {
             var networkPart = GetNetworkPart(ip);
             var addressPart = GetAddressPart(ip) + 1;
-            var network = networkPart + "." + addressPart;
-            while (IsIpAlreadyInUse(devices, network)) {
+            var nextIp = networkPart + "." + addressPart;
+            while (IsIpAlreadyInUse(devices, nextIp)) {
                 addressPart++;
-                network = networkPart + "." + addressPart;
+                nextIp = networkPart + "." + addressPart;
             }
-            return network;
+            return nextIp;
         }
 
         public static void WriteToOutputWindow(string message)
@@ -774,15 +772,15 @@ namespace DeploymentTool.Utilities
 
                     descriptor.Ccm = new UpgradeFileDescriptor.CcmNode(vendorNode.InnerText, manufacturerIdNode.InnerText);
 
-                    XmlNodeList compatiblityDevicesNode = doc.DocumentElement.SelectNodes("/upgrade/CCM/compatibilityList/device");
+                    XmlNodeList compatibleDeviceNodes = doc.DocumentElement.SelectNodes("/upgrade/CCM/compatibilityList/device");
 
-                    for (int i = 0; i < compatiblityDevicesNode.Count; i++)
+                    for (int i = 0; i < compatibleDeviceNodes.Count; i++)
                     {
-                        var cd = compatiblityDevicesNode[i];
+                        var deviceNode = compatibleDeviceNodes[i];
 
-                        var modelName = cd.SelectSingleNode("modelName");   
-                        var modelIdNode = cd.SelectSingleNode("modelId");
-                        var subModelIdNode = cd.SelectSingleNode("submodelId");
+                        var modelNameNode = deviceNode.SelectSingleNode("modelName");   
+                        var modelIdNode = deviceNode.SelectSingleNode("modelId");
+                        var subModelIdNode = deviceNode.SelectSingleNode("submodelId");
 
                         int modelId;
                         // Model and submodel ids in the compatibility list are also hex, and fall
@@ -792,7 +790,7 @@ namespace DeploymentTool.Utilities
                         int subModelId;
                         int.TryParse(subModelIdNode.InnerText, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out subModelId);
 
-                        descriptor.Ccm.AddDeviceCompatible(modelName.InnerText, modelId, subModelId);
+                        descriptor.Ccm.AddDeviceCompatible(modelNameNode.InnerText, modelId, subModelId);
                     }
                 }
 
