@@ -8,7 +8,7 @@ namespace DeploymentTool.Converters
     /// <summary>
     /// Sets the text of a watermark depending on the device property values.
     /// </summary>
-    public class SelectedDevicesToPropertyWatermakContent : IValueConverter
+    public class SelectedDevicesToPropertyWatermarkContent : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
