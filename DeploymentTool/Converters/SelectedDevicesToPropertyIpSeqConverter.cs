@@ -12,7 +12,7 @@ using Telerik.Windows.Controls;
 namespace DeploymentTool.Converters
 {
     /// <summary>
-    /// Inputs are the selected devices, the end-of-sequence address and the end text box.
+    /// Inputs are the selected devices, the end-of-sequence address and the address text box itself.
     /// ConvertBack hands out addresses across the selection.
     /// </summary>
     public class SelectedDevicesToPropertyIpSeqConverter : IMultiValueConverter
@@ -23,16 +23,16 @@ namespace DeploymentTool.Converters
 
         private string endIpAddress;
 
-        public object Convert(object[] vv, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public object Convert(object[] inputs, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            _selectedDevices = vv[0] as ObservableCollection<Device>;
-            endIpAddress = vv[1] as string;
-            var endIpTextBox = vv[2] as RadWatermarkTextBox;
+            _selectedDevices = inputs[0] as ObservableCollection<Device>;
+            endIpAddress = inputs[1] as string;
+            var ipAddressTextBox = inputs[2] as RadWatermarkTextBox;
 
             // Editing is never set here; when true, the text box text is returned unchanged.
             if (Editing)
             {
-                return endIpTextBox.Text;
+                return ipAddressTextBox.Text;
             }
 
             // An address is shown only when all selected devices share it. No devices or differing
@@ -54,8 +54,8 @@ namespace DeploymentTool.Converters
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
         {
-            var viewModel = (ViewModelLocator)Application.Current.TryFindResource("Locator");
-            var devices = viewModel?.DeviceProvisioningViewModel.Devices;
+            var locator = (ViewModelLocator)Application.Current.TryFindResource("Locator");
+            var devices = locator?.DeviceProvisioningViewModel.Devices;
 
             if (_selectedDevices != null)
             {
