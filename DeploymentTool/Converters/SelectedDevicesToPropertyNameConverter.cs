@@ -58,10 +58,10 @@ namespace DeploymentTool.Converters
                 return "";
             }
 
-            var par2 = values.First();
+            var propertyValue = values.First();
 
             // An empty serial number or version shows "not available".
-            if (par2 as string == "")
+            if (propertyValue as string == "")
             {
                 if (par == "SerialNumber")
                 {
@@ -74,23 +74,23 @@ namespace DeploymentTool.Converters
                 }
             }
 
-            if (par2 is DeviceClass deviceClass)
+            if (propertyValue is DeviceClass deviceClass)
             {
                 return Utils.GetDeviceClassDescription(deviceClass);
             }
 
             // A negative number shows "not applicable".
-            if (par2 is int num)
+            if (propertyValue is int num)
             {
                 if (num < 0)
                 {
                     return Strings.Not_applicable;
                 }
 
-                return par2;
+                return propertyValue;
             }
 
-            return par2;
+            return propertyValue;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
