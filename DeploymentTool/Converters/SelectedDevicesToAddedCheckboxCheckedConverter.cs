@@ -35,7 +35,7 @@ namespace DeploymentTool.Converters
                 _selectedDevice = device;
                 if (device != null)
                 {
-                    return device.Added != null && device.Added.HasValue && (bool)device.Added.Value;
+                    return device.Added != null && device.Added.HasValue && device.Added.Value;
                 }
             }
             // A bool? bound directly maps null to unchecked.
