@@ -187,10 +187,10 @@ namespace DeploymentTool.Localization
         private string first;
         private string second;
 
-        public ConvertibleValueConverter(string ifirst = "", string isecond = "")
+        public ConvertibleValueConverter(string first = "", string second = "")
         {
-            this.first = ifirst;
-            this.second = isecond;
+            this.first = first;
+            this.second = second;
         }
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -220,8 +220,7 @@ namespace DeploymentTool.Localization
                 value = text.Substring(first.Length, text.Length - first.Length - second.Length);
             }
             // This cast throws for values that are not IConvertible, such as null.
-            var convertedValue = ((IConvertible)value).ToType(targetType, culture);
-            return convertedValue;
+            return ((IConvertible)value).ToType(targetType, culture);
 
         }
     }
