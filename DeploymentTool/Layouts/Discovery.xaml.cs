@@ -239,12 +239,12 @@ namespace DeploymentTool.Layouts
         }
 
         /// <summary>
-        /// When b is true the panel has been collapsed, when false it has been expanded.
+        /// When collapsed is true the panel has been collapsed, when false it has been expanded.
         /// </summary>
-        void collapsablePanel_CollapsedChanged(object source, bool b)
+        void collapsablePanel_CollapsedChanged(object source, bool collapsed)
         {
             // when the panel is expanded
-            if (!b)
+            if (!collapsed)
             {   //we restored its original state
                 //the grid splitter row height
                 if (LastSplitterRowHeight.HasValue)
