@@ -61,16 +61,16 @@ namespace DeploymentTool.Layouts
         {
             // The locator is looked up by resource key, so this cast fails if no "Locator"
             // resource exists in the application.
-            var vml = (ViewModelLocator)Application.Current.TryFindResource("Locator");
+            var locator = (ViewModelLocator)Application.Current.TryFindResource("Locator");
             // A new collection is assigned on each press, so FilteredItems only ever holds the
             // rows currently listed, with nothing left over from an earlier filter.
-            vml.DiscoveryViewModel.FilteredItems = new ObservableCollection<DeviceViewModel>();
+            locator.DiscoveryViewModel.FilteredItems = new ObservableCollection<DeviceViewModel>();
             foreach (var item in AddDevicesListViewHLV.Items)
             {
                 // Only DeviceViewModel rows are copied; any other item in the list is skipped.
                 if (item is DeviceViewModel)
                 {
-                    vml.DiscoveryViewModel.FilteredItems.Add(item as DeviceViewModel);
+                    locator.DiscoveryViewModel.FilteredItems.Add(item as DeviceViewModel);
                 }
             }
         }
