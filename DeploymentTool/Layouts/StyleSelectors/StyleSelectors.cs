@@ -22,7 +22,7 @@ namespace DeploymentTool.Layouts.StyleSelectors
             {
                 // Styles are chosen by column UniqueName, so these strings must match the grid's
                 // column names.
-                var columnUniqueName = ((container as GridViewCell).DataColumn as Telerik.Windows.Controls.GridViewColumn).UniqueName;
+                var columnUniqueName = (container as GridViewCell).DataColumn.UniqueName;
                 //if the device cannot process network settings
                 if ((item as Device).OriginalAdded == false && IsError(item as Device, columnUniqueName))
                 {
@@ -102,7 +102,7 @@ namespace DeploymentTool.Layouts.StyleSelectors
         /// </summary>
         public override Style SelectStyle(object item, DependencyObject container)
         {
-            Style s = DefaultStyle;
+            Style baseStyle = DefaultStyle;
 
             var d = item as Device;
             //if the device is not supported highlight the row
@@ -112,13 +112,13 @@ namespace DeploymentTool.Layouts.StyleSelectors
             {
                 if (d.OriginalAdded != false || d.IsOperationRunning || !d.CanSetNetwork)
                 {
-                    s = DeviceAddedToDvrStyle;
+                    baseStyle = DeviceAddedToDvrStyle;
                 }
 
             }
             // A new Style based on the chosen one is built on every call so each row carries its
             // own tooltip without changing the shared style.
-            Style modifiedStyle = new Style(typeof(GridViewRow), s);
+            Style modifiedStyle = new Style(typeof(GridViewRow), baseStyle);
 
             //set the tooltip when the device is already added to server or it cannot process networks
             string tooltip = null;
