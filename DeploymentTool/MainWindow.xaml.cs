@@ -222,10 +222,10 @@ namespace DeploymentTool
 
         private void ShowLoginPopup()
         {
-            bool cancel;
+            bool okButtonClicked;
             string username, password;
-            PopupHelper.ShowDvrAuthenticationDialog(this, out cancel, out username, out password);
-            if (cancel)
+            PopupHelper.ShowDvrAuthenticationDialog(this, out okButtonClicked, out username, out password);
+            if (okButtonClicked)
             {
                 Connection.Connect(username, password, null);
             }
