@@ -91,14 +91,14 @@ namespace DeploymentTool
             }
         }
 
-        private void ManageOnvifDevicesMessage(OnvifDevicesMessage obj)
+        private void ManageOnvifDevicesMessage(OnvifDevicesMessage message)
         {
             if (CommandLineArgumentsHelper.OnvifId != null)
             {
                 Messenger.Default.Unregister<OnvifDevicesMessage>(this, ManageOnvifDevicesMessage);
                 Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() =>
                 {
-                    foreach (var device in obj.OnvifDevices)
+                    foreach (var device in message.OnvifDevices)
                     {
                         if (device.Id == CommandLineArgumentsHelper.OnvifId)
                         {
@@ -116,7 +116,7 @@ namespace DeploymentTool
                                 data.ConnectionTimeoutSecs = CommandLineArgumentsHelper.OnvifTimeout;
                             }
                             Devices = new List<DeviceConfiguration>() { data };
-                            Cookie = obj.Cookie;
+                            Cookie = message.Cookie;
                             LoadOnvif();
                             return;
                         }
