@@ -7,9 +7,9 @@ namespace DeploymentTool.Messages
     {
         public Device Device { get; }
 
-        public OpenConfigMessage(Device d)
+        public OpenConfigMessage(Device device)
         {
-            Device = d;
+            Device = device;
         }
     }
 
