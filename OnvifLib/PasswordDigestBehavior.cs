@@ -6,7 +6,7 @@ using System.ServiceModel.Dispatcher;
 namespace OnvifLib
 {
     /// <summary>
-    /// Endpoint behaviour that puts a PasswordDigestInstector on the client runtime, so every
+    /// Endpoint behaviour that puts a PasswordDigestInspector on the client runtime, so every
     /// request of the endpoint carries the WS-Security username token with a password digest.
     /// </summary>
     public class PasswordDigestBehavior : IEndpointBehavior
@@ -30,7 +30,7 @@ namespace OnvifLib
         {
             // The offset is the device clock minus the local clock, so the Created time of the
             // token is taken on the device's clock.
-            clientRuntime.ClientMessageInspectors.Add(new PasswordDigestInstector(this.Username, this.Password, this.TimeOffset));
+            clientRuntime.ClientMessageInspectors.Add(new PasswordDigestInspector(this.Username, this.Password, this.TimeOffset));
         }
 
         public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)

@@ -15,13 +15,13 @@ namespace OnvifLib
     /// Adds a username token with a password digest as a WS-Security header to every outgoing
     /// request.
     /// </summary>
-    public class PasswordDigestInstector : IClientMessageInspector
+    public class PasswordDigestInspector : IClientMessageInspector
     {
         string Username = "";
         string Password = "";
         TimeSpan TimeOffset = TimeSpan.FromSeconds(0);
 
-        public PasswordDigestInstector(string username, string psw, TimeSpan offset)
+        public PasswordDigestInspector(string username, string psw, TimeSpan offset)
         {
             this.Username = username;
             this.Password = psw;
