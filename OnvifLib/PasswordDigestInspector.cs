@@ -87,9 +87,9 @@ namespace OnvifLib
 
         protected byte[] GetSHA1Hash(string str)
         {
-            byte[] rawGuid = Encoding.UTF8.GetBytes(str.ToCharArray());
+            byte[] phraseBytes = Encoding.UTF8.GetBytes(str.ToCharArray());
             SHA1Managed sha1 = new SHA1Managed();
-            return sha1.ComputeHash(rawGuid);
+            return sha1.ComputeHash(phraseBytes);
         }
     }
 }
