@@ -11,7 +11,7 @@ namespace OnvifLib
     {
         private OnvifProfileInfo ProfileDetails;
         private VideoEncoderConfiguration _CurrentEncoderConfiguration;
-        private VideoEncoderConfigurationOptions CurrentEncoderConfigurationOtions;
+        private VideoEncoderConfigurationOptions CurrentEncoderConfigurationOptions;
         private string PtzToken;
         private string AudioSourceToken;
         private string AudioConfToken;
@@ -217,7 +217,7 @@ namespace OnvifLib
                 {
                     // All setters do nothing until both the configuration and its options are
                     // known, since validation needs the options.
-                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOtions == null)
+                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOptions == null)
                     {
                         return;
                     }
@@ -225,7 +225,7 @@ namespace OnvifLib
                     // untouched.
                     if (value != CurrentEncoderConfiguration.Encoding.ToStr())
                     {
-                        var encoding = CurrentEncoderConfigurationOtions.ToEncoding();
+                        var encoding = CurrentEncoderConfigurationOptions.ToEncoding();
                         // Ignores names that the camera's options do not list, so Encoding always
                         // stays one of the offered codecs.
                         if (encoding.Any(e => e.ToStr() == value))
@@ -242,42 +242,42 @@ namespace OnvifLib
                                 // A fresh H264 block replaces any previous settings. Only the
                                 // profile and GovLength are carried over from the options.
                                 CurrentEncoderConfiguration.H264 = new H264Configuration();
-                                if (CurrentEncoderConfigurationOtions.H264.H264ProfilesSupported.Any())
+                                if (CurrentEncoderConfigurationOptions.H264.H264ProfilesSupported.Any())
                                 {
-                                    CurrentEncoderConfiguration.H264.H264Profile = CurrentEncoderConfigurationOtions.H264.H264ProfilesSupported.First();
+                                    CurrentEncoderConfiguration.H264.H264Profile = CurrentEncoderConfigurationOptions.H264.H264ProfilesSupported.First();
                                 }
-                                if (govLength >= CurrentEncoderConfigurationOtions.H264.GovLengthRange.Min && govLength <= CurrentEncoderConfigurationOtions.H264.GovLengthRange.Max)
+                                if (govLength >= CurrentEncoderConfigurationOptions.H264.GovLengthRange.Min && govLength <= CurrentEncoderConfigurationOptions.H264.GovLengthRange.Max)
                                 {
                                     CurrentEncoderConfiguration.H264.GovLength = govLength;
                                 }
-                                else if (FrameRate.HasValue && FrameRate.Value >= CurrentEncoderConfigurationOtions.H264.GovLengthRange.Min && FrameRate.Value <= CurrentEncoderConfigurationOtions.H264.GovLengthRange.Max)
+                                else if (FrameRate.HasValue && FrameRate.Value >= CurrentEncoderConfigurationOptions.H264.GovLengthRange.Min && FrameRate.Value <= CurrentEncoderConfigurationOptions.H264.GovLengthRange.Max)
                                 {
                                     CurrentEncoderConfiguration.H264.GovLength = FrameRate.Value;
                                 }
                                 else
                                 {
-                                    CurrentEncoderConfiguration.H264.GovLength = CurrentEncoderConfigurationOtions.H264.GovLengthRange.Min;
+                                    CurrentEncoderConfiguration.H264.GovLength = CurrentEncoderConfigurationOptions.H264.GovLengthRange.Min;
                                 }
                             }
                             else if (CurrentEncoderConfiguration.Encoding == VideoEncoding.MPEG4)
                             {
                                 CurrentEncoderConfiguration.H264 = null;
                                 CurrentEncoderConfiguration.MPEG4 = new Mpeg4Configuration();
-                                if (CurrentEncoderConfigurationOtions.MPEG4.Mpeg4ProfilesSupported.Any())
+                                if (CurrentEncoderConfigurationOptions.MPEG4.Mpeg4ProfilesSupported.Any())
                                 {
-                                    CurrentEncoderConfiguration.MPEG4.Mpeg4Profile = CurrentEncoderConfigurationOtions.MPEG4.Mpeg4ProfilesSupported.First();
+                                    CurrentEncoderConfiguration.MPEG4.Mpeg4Profile = CurrentEncoderConfigurationOptions.MPEG4.Mpeg4ProfilesSupported.First();
                                 }
-                                if (govLength >= CurrentEncoderConfigurationOtions.MPEG4.GovLengthRange.Min && govLength <= CurrentEncoderConfigurationOtions.MPEG4.GovLengthRange.Max)
+                                if (govLength >= CurrentEncoderConfigurationOptions.MPEG4.GovLengthRange.Min && govLength <= CurrentEncoderConfigurationOptions.MPEG4.GovLengthRange.Max)
                                 {
                                     CurrentEncoderConfiguration.MPEG4.GovLength = govLength;
                                 }
-                                else if (FrameRate.HasValue && FrameRate.Value >= CurrentEncoderConfigurationOtions.MPEG4.GovLengthRange.Min && FrameRate.Value <= CurrentEncoderConfigurationOtions.MPEG4.GovLengthRange.Max)
+                                else if (FrameRate.HasValue && FrameRate.Value >= CurrentEncoderConfigurationOptions.MPEG4.GovLengthRange.Min && FrameRate.Value <= CurrentEncoderConfigurationOptions.MPEG4.GovLengthRange.Max)
                                 {
                                     CurrentEncoderConfiguration.MPEG4.GovLength = FrameRate.Value;
                                 }
                                 else
                                 {
-                                    CurrentEncoderConfiguration.MPEG4.GovLength = CurrentEncoderConfigurationOtions.MPEG4.GovLengthRange.Min;
+                                    CurrentEncoderConfiguration.MPEG4.GovLength = CurrentEncoderConfigurationOptions.MPEG4.GovLengthRange.Min;
                                 }
                             }
                             else if (CurrentEncoderConfiguration.Encoding == VideoEncoding.JPEG)
@@ -347,7 +347,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOtions == null)
+                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOptions == null)
                     {
                         return;
                     }
@@ -355,7 +355,7 @@ namespace OnvifLib
                     {
                         // The value is checked against the resolutions allowed for the current
                         // encoding. Unknown strings are ignored.
-                        var resolution = CurrentEncoderConfigurationOtions.ToResolution(Encoding).FirstOrDefault(e => e.ToStr() == value);
+                        var resolution = CurrentEncoderConfigurationOptions.ToResolution(Encoding).FirstOrDefault(e => e.ToStr() == value);
                         if (resolution != null)
                         {  //Ensure a valid value
                             CurrentEncoderConfiguration.Resolution = resolution;
@@ -380,7 +380,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOtions == null)
+                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOptions == null)
                     {
                         return;
                     }
@@ -411,7 +411,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOtions == null)
+                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOptions == null)
                     {
                         return;
                     }
@@ -455,7 +455,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOtions == null)
+                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOptions == null)
                     {
                         return;
                     }
@@ -503,7 +503,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOtions == null)
+                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOptions == null)
                     {
                         return;
                     }
@@ -543,7 +543,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOtions == null)
+                    if (CurrentEncoderConfiguration == null || CurrentEncoderConfigurationOptions == null)
                     {
                         return;
                     }
@@ -585,7 +585,7 @@ namespace OnvifLib
                 {
                     // These option lists read the options object without a null check. They are
                     // meaningful only after a configuration with options has been selected.
-                    return CurrentEncoderConfigurationOtions.ToEncodingStrings();
+                    return CurrentEncoderConfigurationOptions.ToEncodingStrings();
                 }
             }
         }
@@ -595,7 +595,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    return CurrentEncoderConfigurationOtions.ToResolutionStrings(Encoding);
+                    return CurrentEncoderConfigurationOptions.ToResolutionStrings(Encoding);
                 }
             }
         }
@@ -605,7 +605,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    return CurrentEncoderConfigurationOtions.ToFrameRateLimitInts(Encoding);
+                    return CurrentEncoderConfigurationOptions.ToFrameRateLimitInts(Encoding);
                 }
             }
         }
@@ -615,7 +615,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    return CurrentEncoderConfigurationOtions.ToEncodingIntervalInts(Encoding);
+                    return CurrentEncoderConfigurationOptions.ToEncodingIntervalInts(Encoding);
                 }
             }
         }
@@ -625,7 +625,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    return CurrentEncoderConfigurationOtions.ToBitrateLimitInts(Encoding);
+                    return CurrentEncoderConfigurationOptions.ToBitrateLimitInts(Encoding);
                 }
             }
         }
@@ -635,7 +635,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    return CurrentEncoderConfigurationOtions.ToGovLengthInts(Encoding);
+                    return CurrentEncoderConfigurationOptions.ToGovLengthInts(Encoding);
                 }
             }
         }
@@ -647,7 +647,7 @@ namespace OnvifLib
             {
                 lock (DeviceInfo.DataLock)
                 {
-                    return CurrentEncoderConfigurationOtions.ToQualityFloats();
+                    return CurrentEncoderConfigurationOptions.ToQualityFloats();
                 }
             }
         }
@@ -821,7 +821,7 @@ namespace OnvifLib
                 // stays.
                 if (CurrentEncoderConfiguration != null)
                 {
-                    CurrentEncoderConfigurationOtions =
+                    CurrentEncoderConfigurationOptions =
                       DeviceInfo.Device.EncoderConfigurationOptions[videoConfToken];
                 }
                 if (CurrentEncoderConfiguration != null)
@@ -829,7 +829,7 @@ namespace OnvifLib
                     CurrentEncoderConfiguration.PropertyChanged += CurrentEncoderConfiguration_PropertyChanged;
                 }
                 OnPropertyChanged("CurrentEncoderConfiguration");
-                OnPropertyChanged("CurrentEncoderConfigurationOtions");
+                OnPropertyChanged("CurrentEncoderConfigurationOptions");
                 OnPropertyChanged("ProfileToGetQuality");
                 OnPropertyChanged("QualityPercentage");
             }
