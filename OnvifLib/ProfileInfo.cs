@@ -225,17 +225,17 @@ namespace OnvifLib
                     // untouched.
                     if (value != CurrentEncoderConfiguration.Encoding.ToStr())
                     {
-                        var encoding = CurrentEncoderConfigurationOptions.ToEncoding();
+                        var encodings = CurrentEncoderConfigurationOptions.ToEncoding();
                         // Ignores names that the camera's options do not list, so Encoding always
                         // stays one of the offered codecs.
-                        if (encoding.Any(e => e.ToStr() == value))
+                        if (encodings.Any(e => e.ToStr() == value))
                         {  //Ensure a valid value
                             // GovLength is read before Encoding is reassigned, because the getter
                             // reads from the H264 or MPEG4 block that the branches below replace.
                             // The old interval is then kept only if the new codec's range accepts
                             // it.
                             var govLength = GovLength;
-                            CurrentEncoderConfiguration.Encoding = encoding.First(e => e.ToStr() == value);
+                            CurrentEncoderConfiguration.Encoding = encodings.First(e => e.ToStr() == value);
                             if (CurrentEncoderConfiguration.Encoding == VideoEncoding.H264)
                             {
                                 CurrentEncoderConfiguration.MPEG4 = null;
@@ -697,9 +697,9 @@ namespace OnvifLib
                     {
                         return false;
                     }
-                    var profile = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.token == AudioConfToken);
+                    var audioEncoder = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.token == AudioConfToken);
                     // Audio needs both a source token and a compatible encoder with audio.
-                    return AudioSourceToken != null && profile.HasAudio();
+                    return AudioSourceToken != null && audioEncoder.HasAudio();
                 }
             }
             set
@@ -719,16 +719,16 @@ namespace OnvifLib
                             {
                                 // Encoders are tried in order of preference: G711 first, then AAC,
                                 // then any encoder with audio.
-                                var profile = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.HasAudio() && e.Encoding == AudioEncoding.G711);
-                                if (profile == null)
+                                var audioEncoder = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.HasAudio() && e.Encoding == AudioEncoding.G711);
+                                if (audioEncoder == null)
                                 {
-                                    profile = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.HasAudio() && e.Encoding == AudioEncoding.AAC);
+                                    audioEncoder = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.HasAudio() && e.Encoding == AudioEncoding.AAC);
                                 }
-                                if (profile == null)
+                                if (audioEncoder == null)
                                 {
-                                    profile = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.HasAudio());
+                                    audioEncoder = ProfileDetails.CompatibleAudioEncoders.FirstOrDefault(e => e.HasAudio());
                                 }
-                                AudioConfToken = profile?.token;
+                                AudioConfToken = audioEncoder?.token;
                                 // A source is picked only once an encoder was found.
                                 // CanEnableAudio has already made sure that at least one source
                                 // exists, so First does not throw.
