@@ -377,18 +377,18 @@ namespace OnvifLib
                 // TimeOffset, and TimeOffset is only known once this call returns.
                 var TimeDeviceClient = CreateServiceClient<OnvifLib.OnvifDevice.Device>(timeDeviceServiceUrl, false);
 
-                SystemDateTime timeOffset = null;
+                SystemDateTime systemDateTime = null;
                 if (SendSyncMessage(() => TimeDeviceClient.BeginGetSystemDateAndTime(new GetSystemDateAndTimeRequest(), null, null), (res) =>
                 {
-                    timeOffset = TimeDeviceClient.EndGetSystemDateAndTime(res).SystemDateAndTime;
+                    systemDateTime = TimeDeviceClient.EndGetSystemDateAndTime(res).SystemDateAndTime;
                 }, "GetSystemDateAndTime", false))
                 {
-                    var date = new DateTime(timeOffset.UTCDateTime.Date.Year,
-                                            timeOffset.UTCDateTime.Date.Month,
-                                            timeOffset.UTCDateTime.Date.Day,
-                                            timeOffset.UTCDateTime.Time.Hour,
-                                            timeOffset.UTCDateTime.Time.Minute,
-                                            timeOffset.UTCDateTime.Time.Second, DateTimeKind.Utc);
+                    var date = new DateTime(systemDateTime.UTCDateTime.Date.Year,
+                                            systemDateTime.UTCDateTime.Date.Month,
+                                            systemDateTime.UTCDateTime.Date.Day,
+                                            systemDateTime.UTCDateTime.Time.Hour,
+                                            systemDateTime.UTCDateTime.Time.Minute,
+                                            systemDateTime.UTCDateTime.Time.Second, DateTimeKind.Utc);
                     // This offset is passed to PasswordDigestBehavior by every later client. For
                     // example, device 12:00:10 UTC and local 12:00:00 UTC give +10 s. Precision is
                     // whole seconds. If the call fails, the offset stays zero.
