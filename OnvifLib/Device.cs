@@ -167,9 +167,9 @@ namespace OnvifLib
         /// <summary>
         /// Create the connection with the ipcamera/NVR and collect all possible basic info. 
         /// </summary>
-        public Device(DeviceConfiguration d, CookieContainer cc, CultureInfo culture)
+        public Device(DeviceConfiguration configuration, CookieContainer cookieContainer, CultureInfo culture)
         {
-            this.DeviceConfiguration = d;
+            this.DeviceConfiguration = configuration;
             Culture = culture;
             if (this.DeviceConfiguration.ProxyURL != null && !this.DeviceConfiguration.ProxyURL.EndsWith("/"))
             {
@@ -178,7 +178,7 @@ namespace OnvifLib
                 this.DeviceConfiguration.ProxyURL += '/';
             }
             ResolveProxyURL = this.DeviceConfiguration.ResolveProxyURL;
-            OriginalCookie = cc;
+            OriginalCookie = cookieContainer;
 
         }
 
