@@ -328,7 +328,7 @@ namespace OnvifLib
                                     UriScheme = Uri.UriSchemeHttp;
                                 }
 
-                                Uri BaseUri = new Uri(DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme.ToString() + "://" + DeviceConfiguration.Address));
+                                Uri BaseUri = new Uri(DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme + "://" + DeviceConfiguration.Address));
 
                                 string HostUri = BaseUri.Scheme + "://" + BaseUri.Host;
                                 // Cookies from the caller's container are cloned for this host only.
@@ -639,7 +639,7 @@ namespace OnvifLib
 
             var prop = ((System.ServiceModel.Channels.IChannel)channel).GetProperty<System.ServiceModel.Channels.IHttpCookieContainerManager>();
 
-            string HostUri = DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme.ToString() + "://" + DeviceConfiguration.Address);
+            string HostUri = DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme + "://" + DeviceConfiguration.Address);
             lock (DataLock)
             {
                 // Each channel gets its own cookie copy scoped to its service URL. The shared
