@@ -14,11 +14,11 @@ namespace OnvifLib.Utils
         {
             var newCookieContainer = new CookieContainer();
             var destUri = new Uri(dstUrl);
-            foreach (Cookie cook in cookieContainer.GetCookies(new Uri(srcUrl)))
+            foreach (Cookie cookie in cookieContainer.GetCookies(new Uri(srcUrl)))
             {
                 // Only name and value are copied; path, domain, expiry and flags are dropped so
                 // each cookie is rebound to the destination host.
-                newCookieContainer.Add(destUri, new Cookie(cook.Name, cook.Value));
+                newCookieContainer.Add(destUri, new Cookie(cookie.Name, cookie.Value));
             }
             return newCookieContainer;
         }
