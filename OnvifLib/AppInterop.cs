@@ -40,15 +40,15 @@ namespace OnvifLib
         /// </summary>
         /// <param name="text">Text string to add to the message log.</param>
         /// <param name="brush">Text color to add to the message log.</param>
-        public static void AddToLog(this RichTextBox t, string text, SolidColorBrush brush)
+        public static void AddToLog(this RichTextBox richTextBox, string text, SolidColorBrush brush)
         {
             // An empty document gets one paragraph; every entry is then appended to the first
             // block, so the log stays one paragraph with one line per call.
-            if (t.Document.Blocks.Count == 0)
+            if (richTextBox.Document.Blocks.Count == 0)
             {
-                t.Document.Blocks.Add(new Paragraph());
+                richTextBox.Document.Blocks.Add(new Paragraph());
             }
-            (t.Document.Blocks.FirstBlock as Paragraph).Inlines.Add(new Run
+            (richTextBox.Document.Blocks.FirstBlock as Paragraph).Inlines.Add(new Run
             {
                 Text = text + System.Environment.NewLine,
                 Foreground = brush
