@@ -36,15 +36,15 @@ namespace OnvifLib
         }
         public static IEnumerable<OnvifMedia.VideoEncoding> ToEncoding(this OnvifMedia.VideoEncoderConfigurationOptions encOpt)
         {
-            var enc = new List<OnvifMedia.VideoEncoding>();
-            if (encOpt == null) return enc;
+            var encodings = new List<OnvifMedia.VideoEncoding>();
+            if (encOpt == null) return encodings;
             // Order is H264, then MPEG4, then JPEG. A codec counts as supported if either the base
             // options or the Extension options describe it. A null options object gives an empty
             // list.
-            if (encOpt.H264 != null || (encOpt.Extension != null && encOpt.Extension.H264 != null)) enc.Add(OnvifMedia.VideoEncoding.H264);
-            if (encOpt.MPEG4 != null || (encOpt.Extension != null && encOpt.Extension.MPEG4 != null)) enc.Add(OnvifMedia.VideoEncoding.MPEG4);
-            if (encOpt.JPEG != null || (encOpt.Extension != null && encOpt.Extension.JPEG != null)) enc.Add(OnvifMedia.VideoEncoding.JPEG);
-            return enc;
+            if (encOpt.H264 != null || (encOpt.Extension != null && encOpt.Extension.H264 != null)) encodings.Add(OnvifMedia.VideoEncoding.H264);
+            if (encOpt.MPEG4 != null || (encOpt.Extension != null && encOpt.Extension.MPEG4 != null)) encodings.Add(OnvifMedia.VideoEncoding.MPEG4);
+            if (encOpt.JPEG != null || (encOpt.Extension != null && encOpt.Extension.JPEG != null)) encodings.Add(OnvifMedia.VideoEncoding.JPEG);
+            return encodings;
         }
         public static OnvifMedia.VideoResolution[] ToResolution(this OnvifMedia.VideoEncoderConfigurationOptions encOpt, string codecName)
         {
