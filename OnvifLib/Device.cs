@@ -167,9 +167,9 @@ namespace OnvifLib
         /// <summary>
         /// Create the connection with the ipcamera/NVR and collect all possible basic info. 
         /// </summary>
-        public Device(DeviceConfiguration d, CookieContainer cc, CultureInfo culture)
+        public Device(DeviceConfiguration configuration, CookieContainer cookieContainer, CultureInfo culture)
         {
-            this.DeviceConfiguration = d;
+            this.DeviceConfiguration = configuration;
             Culture = culture;
             if (this.DeviceConfiguration.ProxyURL != null && !this.DeviceConfiguration.ProxyURL.EndsWith("/"))
             {
@@ -178,7 +178,7 @@ namespace OnvifLib
                 this.DeviceConfiguration.ProxyURL += '/';
             }
             ResolveProxyURL = this.DeviceConfiguration.ResolveProxyURL;
-            OriginalCookie = cc;
+            OriginalCookie = cookieContainer;
 
         }
 
@@ -328,7 +328,7 @@ namespace OnvifLib
                                     UriScheme = Uri.UriSchemeHttp;
                                 }
 
-                                Uri BaseUri = new Uri(DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme.ToString() + "://" + DeviceConfiguration.Address));
+                                Uri BaseUri = new Uri(DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme + "://" + DeviceConfiguration.Address));
 
                                 string HostUri = BaseUri.Scheme + "://" + BaseUri.Host;
                                 // Cookies from the caller's container are cloned for this host only.
@@ -377,18 +377,18 @@ namespace OnvifLib
                 // TimeOffset, and TimeOffset is only known once this call returns.
                 var TimeDeviceClient = CreateServiceClient<OnvifLib.OnvifDevice.Device>(timeDeviceServiceUrl, false);
 
-                SystemDateTime timeOffset = null;
+                SystemDateTime systemDateTime = null;
                 if (SendSyncMessage(() => TimeDeviceClient.BeginGetSystemDateAndTime(new GetSystemDateAndTimeRequest(), null, null), (res) =>
                 {
-                    timeOffset = TimeDeviceClient.EndGetSystemDateAndTime(res).SystemDateAndTime;
+                    systemDateTime = TimeDeviceClient.EndGetSystemDateAndTime(res).SystemDateAndTime;
                 }, "GetSystemDateAndTime", false))
                 {
-                    var date = new DateTime(timeOffset.UTCDateTime.Date.Year,
-                                            timeOffset.UTCDateTime.Date.Month,
-                                            timeOffset.UTCDateTime.Date.Day,
-                                            timeOffset.UTCDateTime.Time.Hour,
-                                            timeOffset.UTCDateTime.Time.Minute,
-                                            timeOffset.UTCDateTime.Time.Second, DateTimeKind.Utc);
+                    var date = new DateTime(systemDateTime.UTCDateTime.Date.Year,
+                                            systemDateTime.UTCDateTime.Date.Month,
+                                            systemDateTime.UTCDateTime.Date.Day,
+                                            systemDateTime.UTCDateTime.Time.Hour,
+                                            systemDateTime.UTCDateTime.Time.Minute,
+                                            systemDateTime.UTCDateTime.Time.Second, DateTimeKind.Utc);
                     // This offset is passed to PasswordDigestBehavior by every later client. For
                     // example, device 12:00:10 UTC and local 12:00:00 UTC give +10 s. Precision is
                     // whole seconds. If the call fails, the offset stays zero.
@@ -639,7 +639,7 @@ namespace OnvifLib
 
             var prop = ((System.ServiceModel.Channels.IChannel)channel).GetProperty<System.ServiceModel.Channels.IHttpCookieContainerManager>();
 
-            string HostUri = DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme.ToString() + "://" + DeviceConfiguration.Address);
+            string HostUri = DeviceConfiguration.ProxyURL != null ? DeviceConfiguration.ProxyURL : (UriScheme + "://" + DeviceConfiguration.Address);
             lock (DataLock)
             {
                 // Each channel gets its own cookie copy scoped to its service URL. The shared

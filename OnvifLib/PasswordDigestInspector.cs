@@ -15,13 +15,13 @@ namespace OnvifLib
     /// Adds a username token with a password digest as a WS-Security header to every outgoing
     /// request.
     /// </summary>
-    public class PasswordDigestInstector : IClientMessageInspector
+    public class PasswordDigestInspector : IClientMessageInspector
     {
         string Username = "";
         string Password = "";
         TimeSpan TimeOffset = TimeSpan.FromSeconds(0);
 
-        public PasswordDigestInstector(string username, string psw, TimeSpan offset)
+        public PasswordDigestInspector(string username, string psw, TimeSpan offset)
         {
             this.Username = username;
             this.Password = psw;
@@ -87,9 +87,9 @@ namespace OnvifLib
 
         protected byte[] GetSHA1Hash(string str)
         {
-            byte[] rawGuid = Encoding.UTF8.GetBytes(str.ToCharArray());
+            byte[] phraseBytes = Encoding.UTF8.GetBytes(str.ToCharArray());
             SHA1Managed sha1 = new SHA1Managed();
-            return sha1.ComputeHash(rawGuid);
+            return sha1.ComputeHash(phraseBytes);
         }
     }
 }
