@@ -166,9 +166,9 @@ namespace OnvifLib
         if (device.Closing) { return; }
 
         // Remove any profiles that has been removed
-        foreach (var token in Profiles.Where(e => e.DeviceInfo.Device == device && !device.Information.Profiles.Any(ee => ee.ProfileToken == e.ProfileToken)).ToList())
+        foreach (var removedProfile in Profiles.Where(e => e.DeviceInfo.Device == device && !device.Information.Profiles.Any(ee => ee.ProfileToken == e.ProfileToken)).ToList())
         {
-          Profiles.Remove(token);
+          Profiles.Remove(removedProfile);
         }
 
         // Add reloaded profiles
@@ -176,10 +176,10 @@ namespace OnvifLib
         {
           foreach (var profile in device.Information.Profiles)
           {
-            var p = Profiles.FirstOrDefault(e => e.DeviceInfo.Device == device && e.ProfileToken == profile.ProfileToken);
-            if (p != null)
+            var existing = Profiles.FirstOrDefault(e => e.DeviceInfo.Device == device && e.ProfileToken == profile.ProfileToken);
+            if (existing != null)
             {
-              Profiles[Profiles.IndexOf(p)] = profile;
+              Profiles[Profiles.IndexOf(existing)] = profile;
             }
             else
             {
