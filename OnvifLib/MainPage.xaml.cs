@@ -204,7 +204,7 @@ namespace OnvifLib
 
         // Selection is kept by token because replacing or inserting items in Profiles clears or
         // shifts the grid's own selection.
-        var ss = (from el in CameraProfilesCtrl.SelectedItems.OfType<ProfileInfo>() select el.Token).ToList();
+        var selectedTokens = (from el in CameraProfilesCtrl.SelectedItems.OfType<ProfileInfo>() select el.Token).ToList();
 
         if (added)
         {
@@ -226,7 +226,7 @@ namespace OnvifLib
           // profiles are loaded profiles and must not be selected.
           if (!Devices.Any(e => e.Loading))
           {
-            ss.Add(profile.Token); // Automatically select an added profile so it's easier to setup new profiles with fixed or with PTZ
+            selectedTokens.Add(profile.Token); // Automatically select an added profile so it's easier to setup new profiles with fixed or with PTZ
           }
         }
         else if (removed)
@@ -244,7 +244,7 @@ namespace OnvifLib
         }
 
         CameraProfilesCtrl.SelectedItems.Clear();
-        foreach (var token in ss)
+        foreach (var token in selectedTokens)
         {
           var profileInfo = Profiles.FirstOrDefault(el => el.Token == token);
           if (profileInfo != null)
