@@ -110,11 +110,11 @@ namespace OnvifLib
 
     public void SetFilter(int index, string filter)
     {
-      var cd = CameraProfilesCtrl.Columns[0].ColumnFilterDescriptor;
-      cd.SuspendNotifications();
-      cd.DistinctFilter.Clear();
-      cd.DistinctFilter.AddDistinctValue(filter);
-      cd.ResumeNotifications();
+      var filterDescriptor = CameraProfilesCtrl.Columns[0].ColumnFilterDescriptor;
+      filterDescriptor.SuspendNotifications();
+      filterDescriptor.DistinctFilter.Clear();
+      filterDescriptor.DistinctFilter.AddDistinctValue(filter);
+      filterDescriptor.ResumeNotifications();
     }
 
     public void HideCancelBtn()
@@ -284,11 +284,11 @@ namespace OnvifLib
 
       // If the page is already collapsed, Close was reached through the host API and not from the
       // page, so CloseEvent is not raised a second time.
-      var actApi = Visibility == System.Windows.Visibility.Collapsed;
+      var alreadyCollapsed = Visibility == System.Windows.Visibility.Collapsed;
 
       Visibility = System.Windows.Visibility.Collapsed;
 
-      if (this.CloseEvent != null && !actApi)
+      if (this.CloseEvent != null && !alreadyCollapsed)
       {
         this.CloseEvent(this, new EventArgs());
       }
