@@ -333,11 +333,11 @@ namespace OnvifLib
     private void UpdateBitrateDetails()
     {
       // Grab the min and max bitrate and current profile bitrate
-      var bmm = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).BitrateLimitOptions,
+      var bitrateRange = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).BitrateLimitOptions,
                               from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).BitrateLimit,
                               Int32.MinValue);
-      MinBitRate = bmm.Item1;
-      MaxBitRate = bmm.Item2;
+      MinBitRate = bitrateRange.Item1;
+      MaxBitRate = bitrateRange.Item2;
 
       // Update the combobox with known bitrates
       BitrateCtrl.Items.Clear();
@@ -352,8 +352,8 @@ namespace OnvifLib
       }
 
       // Update the combobox with the current value
-      BitrateCtrl.Text = bmm.Item3.HasValue ? bmm.Item3.ToString() : bmm.Item4;
-      BitrateCtrl.IsEnabled = bmm.Item1 != bmm.Item2;
+      BitrateCtrl.Text = bitrateRange.Item3.HasValue ? bitrateRange.Item3.ToString() : bitrateRange.Item4;
+      BitrateCtrl.IsEnabled = bitrateRange.Item1 != bitrateRange.Item2;
     }
 
     private void UpdateDetails()
@@ -445,27 +445,27 @@ namespace OnvifLib
 
       // FRAME RATE LIMIT
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).FrameRateLimitOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).FrameRateLimitOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).FrameRateLimit,
                                 Int32.MinValue);
-        FrameRateLimitCtrl.Minimum = min.Item1;
-        FrameRateLimitCtrl.Maximum = min.Item2;
-        FrameRateLimitCtrl.Value = min.Item3;
-        FrameRateLimitCtrl.NullValue = min.Item4;
-        FrameRateLimitCtrl.IsEnabled = min.Item1 != min.Item2;
+        FrameRateLimitCtrl.Minimum = range.Item1;
+        FrameRateLimitCtrl.Maximum = range.Item2;
+        FrameRateLimitCtrl.Value = range.Item3;
+        FrameRateLimitCtrl.NullValue = range.Item4;
+        FrameRateLimitCtrl.IsEnabled = range.Item1 != range.Item2;
       }
 
       // ENCODING INTERVAL
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).EncodingIntervalOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).EncodingIntervalOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).EncodingInterval,
                                 Int32.MinValue);
 
-        EncodingIntervalCtrl.Minimum = min.Item1;
-        EncodingIntervalCtrl.Maximum = min.Item2;
-        EncodingIntervalCtrl.Value = min.Item3;
-        EncodingIntervalCtrl.NullValue = min.Item4;
-        EncodingIntervalCtrl.IsEnabled = min.Item1 != min.Item2;
+        EncodingIntervalCtrl.Minimum = range.Item1;
+        EncodingIntervalCtrl.Maximum = range.Item2;
+        EncodingIntervalCtrl.Value = range.Item3;
+        EncodingIntervalCtrl.NullValue = range.Item4;
+        EncodingIntervalCtrl.IsEnabled = range.Item1 != range.Item2;
 
         // The effective rate is the frame rate limit divided by the encoding interval, and an
         // interval of 0 is treated as 1 to avoid dividing by zero. Example: 30 / 2 gives "15 fps".
@@ -475,15 +475,15 @@ namespace OnvifLib
 
       // QUALITY
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).QualityOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).QualityOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).Quality,
                                 Single.MinValue);
 
         // Maps the device quality range onto a 0-100 slider. Example: range 0..10 with quality 7
         // gives 70. A mixed selection or an empty range shows 50.
-        QualityCtrl.Value = min.Item3.HasValue && min.Item2 != min.Item1 ? (double)(((min.Item3.Value - min.Item1) * 100) / (min.Item2 - min.Item1)) : 50;
+        QualityCtrl.Value = range.Item3.HasValue && range.Item2 != range.Item1 ? (double)(((range.Item3.Value - range.Item1) * 100) / (range.Item2 - range.Item1)) : 50;
         QualityCtrl.IsEnabled = CameraProfilesCtrl.SelectedItems.Count > 0;
-        QualityPanelCtrl.Visibility = min.Item2 != min.Item1 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+        QualityPanelCtrl.Visibility = range.Item2 != range.Item1 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
       }
 
 
@@ -492,17 +492,17 @@ namespace OnvifLib
 
       // GOV
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).GovLengthOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).GovLengthOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).GovLength,
                                 Int32.MinValue);
 
-        GovLengthCtrl.Minimum = min.Item1;
-        GovLengthCtrl.Maximum = min.Item2;
-        GovLengthCtrl.Value = min.Item3;
-        GovLengthCtrl.NullValue = min.Item4;
+        GovLengthCtrl.Minimum = range.Item1;
+        GovLengthCtrl.Maximum = range.Item2;
+        GovLengthCtrl.Value = range.Item3;
+        GovLengthCtrl.NullValue = range.Item4;
         // Unlike the other ranges, this stays enabled even when min equals max, as long as at
         // least one bound came from real options.
-        GovLengthCtrl.IsEnabled = min.Item1 != Int32.MinValue || min.Item2 != Int32.MinValue;
+        GovLengthCtrl.IsEnabled = range.Item1 != Int32.MinValue || range.Item2 != Int32.MinValue;
       }
 
       // AUDIO CTRL
