@@ -506,12 +506,12 @@ namespace OnvifLib
       }
 
       // AUDIO CTRL
-      var audioValue = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsAudioEnabled == true);
-      if (audioValue == 0)
+      var audioEnabledCount = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsAudioEnabled == true);
+      if (audioEnabledCount == 0)
       {
         AudioCtrl.IsChecked = false;
       }
-      else if (audioValue == CameraProfilesCtrl.SelectedItems.Count)
+      else if (audioEnabledCount == CameraProfilesCtrl.SelectedItems.Count)
       {
         AudioCtrl.IsChecked = true;
       }
@@ -522,12 +522,12 @@ namespace OnvifLib
       AudioCtrl.IsEnabled = CameraProfilesCtrl.SelectedItems.Count > 0 ? (from object e in CameraProfilesCtrl.SelectedItems select e as ProfileInfo).All(e => e.CanEnableAudio) : false;
 
       // PTZ CTRL
-      var ptzValue = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsPtzEnabled == true);
-      if (ptzValue == 0)
+      var ptzEnabledCount = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsPtzEnabled == true);
+      if (ptzEnabledCount == 0)
       {
         PtzCtrl.IsChecked = false;
       }
-      else if (ptzValue == CameraProfilesCtrl.SelectedItems.Count)
+      else if (ptzEnabledCount == CameraProfilesCtrl.SelectedItems.Count)
       {
         PtzCtrl.IsChecked = true;
       }
