@@ -552,19 +552,19 @@ namespace OnvifLib
     {
       // One of the items might be a "nothing selected" item, so remove it when we check the number of selected items
 
-      String nothing;
+      String selectionText;
       var selected = gselected.Distinct();
       if (selected.Count() == 0 || (selected.Count() == 1 && selected.First() == null))
       {
-        nothing = Strings.Nothing_selected;
+        selectionText = Strings.Nothing_selected;
       }
       else if (selected.Count() == 1)
       {
-        nothing = selected.First().ToString();
+        selectionText = selected.First().ToString();
       }
       else
       {
-        nothing = Strings.More_than_one_selected;
+        selectionText = Strings.More_than_one_selected;
       }
 
 
@@ -576,14 +576,12 @@ namespace OnvifLib
 
       var allOptions = options == null ? new List<String>() : options.Select(e => e.ToString()).ToList();
 
-      if (!allOptions.Contains(nothing))
+      if (!allOptions.Contains(selectionText))
       {
-        allOptions.Insert(0, nothing);
+        allOptions.Insert(0, selectionText);
       }
 
-      var rvalue = new Tuple<IEnumerable<String>, String>(allOptions, nothing);
-
-      return rvalue;
+      return new Tuple<IEnumerable<String>, String>(allOptions, selectionText);
     }
 
     /// <summary>
