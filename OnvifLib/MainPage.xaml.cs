@@ -629,11 +629,10 @@ namespace OnvifLib
         selectedInfo = new Tuple<T?, string>(default(T?), Strings.Nothing_selected);
       }
 
-      var rvalue = new Tuple<T, T, T?, String>(min,
-                                               max,
-                                               selectedInfo.Item1,
-                                               selectedInfo.Item2);
-      return rvalue;
+      return new Tuple<T, T, T?, String>(min,
+                                         max,
+                                         selectedInfo.Item1,
+                                         selectedInfo.Item2);
     }
 
     /// <summary>
