@@ -702,9 +702,9 @@ namespace OnvifLib
       {
         var value = Convert.ToInt32(item.Value);
 
-        foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+        foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
-          (profiles as ProfileInfo).FrameRateLimit = value;
+          (profile as ProfileInfo).FrameRateLimit = value;
         }
       }
       UpdateDetails();
@@ -723,9 +723,9 @@ namespace OnvifLib
       {
         var value = Convert.ToInt32(item.Value);
 
-        foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+        foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
-          (profiles as ProfileInfo).EncodingInterval = value;
+          (profile as ProfileInfo).EncodingInterval = value;
         }
       }
       UpdateDetails();
@@ -740,11 +740,11 @@ namespace OnvifLib
 
       var value = QualityCtrl.Value;
 
-      foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+      foreach (var profile in CameraProfilesCtrl.SelectedItems)
       {
-        var rgv = (profiles as ProfileInfo).QualityOptions;
+        var qualityRange = (profile as ProfileInfo).QualityOptions;
 
-        (profiles as ProfileInfo).Quality = (((rgv.Item2 - rgv.Item1) * (float)value) / 100) + rgv.Item1;
+        (profile as ProfileInfo).Quality = (((qualityRange.Item2 - qualityRange.Item1) * (float)value) / 100) + qualityRange.Item1;
       }
       UpdateButtons();
     }
@@ -768,9 +768,9 @@ namespace OnvifLib
         // profiles.
         if (value >= MinBitRate && value <= MaxBitRate)
         {
-          foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+          foreach (var profile in CameraProfilesCtrl.SelectedItems)
           {
-            (profiles as ProfileInfo).BitrateLimit = value;
+            (profile as ProfileInfo).BitrateLimit = value;
           }
         }
         UpdateButtons();
@@ -803,9 +803,9 @@ namespace OnvifLib
         value = MaxBitRate;
       }
 
-      foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+      foreach (var profile in CameraProfilesCtrl.SelectedItems)
       {
-        (profiles as ProfileInfo).BitrateLimit = value;
+        (profile as ProfileInfo).BitrateLimit = value;
       }
       UpdateButtons();
     }
@@ -835,9 +835,9 @@ namespace OnvifLib
       {
         var value = Convert.ToInt32(item.Value);
 
-        foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+        foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
-          (profiles as ProfileInfo).GovLength = value;
+          (profile as ProfileInfo).GovLength = value;
         }
       }
       UpdateButtons();
