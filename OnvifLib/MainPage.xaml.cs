@@ -919,24 +919,24 @@ namespace OnvifLib
 
       // Iterate throg the exiting profiles' names to get a default name
       var newprofilename = Strings.Onvif_Profile;
-      var exisingProfileNames = Profiles.Select(e => e.ProfileName).Distinct();
+      var existingProfileNames = Profiles.Select(e => e.ProfileName).Distinct();
 
       // Picks the first unused "<name> N" for N from 1 to 999. If all are taken, the bare name is
       // used.
       for (int i = 1; i < 1000; i++)
       {
-        bool hit = true;
+        bool nameFree = true;
 
-        foreach (var item in exisingProfileNames)
+        foreach (var item in existingProfileNames)
         {
           if (item == Strings.Onvif_Profile + " " + i.ToString())
           {
-            hit = false;
+            nameFree = false;
             break;
           }
         }
 
-        if (hit)
+        if (nameFree)
         {
           newprofilename = Strings.Onvif_Profile + " " + i.ToString();
           break;
