@@ -950,11 +950,11 @@ namespace OnvifLib
 
     private void RemoveBtn_Click(object sender, System.Windows.RoutedEventArgs ee)
     {
-      var n = new ConfirmDialog
+      var confirmDialog = new ConfirmDialog
       {
         Text = Strings.Confirm_Delete_Profile
       };
-      n.OkEvent += delegate(object s, EventArgs e)
+      confirmDialog.OkEvent += delegate(object s, EventArgs e)
       {
         foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
@@ -965,15 +965,15 @@ namespace OnvifLib
           }
         }
       };
-      n.ShowDialog();
+      confirmDialog.ShowDialog();
     }
 
     void CreateProfilesCtrl_OkEvent(object sender, EventArgs ee)
     {
-      var s = sender as CreateProfiles;
-      foreach (var item in s.Items.Where(e => e.Selected).Select(e => e.Device).Distinct())
+      var dialog = sender as CreateProfiles;
+      foreach (var device in dialog.Items.Where(e => e.Selected).Select(e => e.Device).Distinct())
       {
-        item.CreateProfile(s.ProfileName);
+        device.CreateProfile(dialog.ProfileName);
       }
 
       CameraProfilesCtrl.SelectedItem = null;
