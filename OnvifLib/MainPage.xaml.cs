@@ -1004,17 +1004,17 @@ namespace OnvifLib
 
     void Cell_SizeChanged(object sender, System.Windows.SizeChangedEventArgs e)
     {
-      string error = null;
+      string toolTip = null;
 
       // The tooltip shows the full text only while the cell is narrower than its text. Otherwise
       // it is cleared.
       var cell = (sender as TextBlock).Tag as GridViewCell;
       if (cell.ActualWidth < (sender as TextBlock).ActualWidth)
       {
-        error = (cell.Content as TextBlock).Text;
+        toolTip = (cell.Content as TextBlock).Text;
       }
 
-      ToolTipService.SetToolTip(cell, error);
+      ToolTipService.SetToolTip(cell, toolTip);
     }
 
     /// <summary>
@@ -1028,11 +1028,11 @@ namespace OnvifLib
         return;
       }
 
-      var allscroll = LogCtrl.ChildrenOfType<ScrollViewer>();
-      if (allscroll.FirstOrDefault() != null)
+      var scrollViewers = LogCtrl.ChildrenOfType<ScrollViewer>();
+      if (scrollViewers.FirstOrDefault() != null)
       {
         UpdateLogScrollBar = false;
-        allscroll.FirstOrDefault().ScrollToVerticalOffset(allscroll.FirstOrDefault().ScrollableHeight);
+        scrollViewers.FirstOrDefault().ScrollToVerticalOffset(scrollViewers.FirstOrDefault().ScrollableHeight);
       }
     }
 
