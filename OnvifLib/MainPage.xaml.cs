@@ -110,11 +110,11 @@ namespace OnvifLib
 
     public void SetFilter(int index, string filter)
     {
-      var cd = CameraProfilesCtrl.Columns[0].ColumnFilterDescriptor;
-      cd.SuspendNotifications();
-      cd.DistinctFilter.Clear();
-      cd.DistinctFilter.AddDistinctValue(filter);
-      cd.ResumeNotifications();
+      var filterDescriptor = CameraProfilesCtrl.Columns[0].ColumnFilterDescriptor;
+      filterDescriptor.SuspendNotifications();
+      filterDescriptor.DistinctFilter.Clear();
+      filterDescriptor.DistinctFilter.AddDistinctValue(filter);
+      filterDescriptor.ResumeNotifications();
     }
 
     public void HideCancelBtn()
@@ -166,9 +166,9 @@ namespace OnvifLib
         if (device.Closing) { return; }
 
         // Remove any profiles that has been removed
-        foreach (var token in Profiles.Where(e => e.DeviceInfo.Device == device && !device.Information.Profiles.Any(ee => ee.ProfileToken == e.ProfileToken)).ToList())
+        foreach (var removedProfile in Profiles.Where(e => e.DeviceInfo.Device == device && !device.Information.Profiles.Any(ee => ee.ProfileToken == e.ProfileToken)).ToList())
         {
-          Profiles.Remove(token);
+          Profiles.Remove(removedProfile);
         }
 
         // Add reloaded profiles
@@ -176,10 +176,10 @@ namespace OnvifLib
         {
           foreach (var profile in device.Information.Profiles)
           {
-            var p = Profiles.FirstOrDefault(e => e.DeviceInfo.Device == device && e.ProfileToken == profile.ProfileToken);
-            if (p != null)
+            var existing = Profiles.FirstOrDefault(e => e.DeviceInfo.Device == device && e.ProfileToken == profile.ProfileToken);
+            if (existing != null)
             {
-              Profiles[Profiles.IndexOf(p)] = profile;
+              Profiles[Profiles.IndexOf(existing)] = profile;
             }
             else
             {
@@ -204,7 +204,7 @@ namespace OnvifLib
 
         // Selection is kept by token because replacing or inserting items in Profiles clears or
         // shifts the grid's own selection.
-        var ss = (from el in CameraProfilesCtrl.SelectedItems.OfType<ProfileInfo>() select el.Token).ToList();
+        var selectedTokens = (from el in CameraProfilesCtrl.SelectedItems.OfType<ProfileInfo>() select el.Token).ToList();
 
         if (added)
         {
@@ -226,7 +226,7 @@ namespace OnvifLib
           // profiles are loaded profiles and must not be selected.
           if (!Devices.Any(e => e.Loading))
           {
-            ss.Add(profile.Token); // Automatically select an added profile so it's easier to setup new profiles with fixed or with PTZ
+            selectedTokens.Add(profile.Token); // Automatically select an added profile so it's easier to setup new profiles with fixed or with PTZ
           }
         }
         else if (removed)
@@ -244,7 +244,7 @@ namespace OnvifLib
         }
 
         CameraProfilesCtrl.SelectedItems.Clear();
-        foreach (var token in ss)
+        foreach (var token in selectedTokens)
         {
           var profileInfo = Profiles.FirstOrDefault(el => el.Token == token);
           if (profileInfo != null)
@@ -284,11 +284,11 @@ namespace OnvifLib
 
       // If the page is already collapsed, Close was reached through the host API and not from the
       // page, so CloseEvent is not raised a second time.
-      var actApi = Visibility == System.Windows.Visibility.Collapsed;
+      var alreadyCollapsed = Visibility == System.Windows.Visibility.Collapsed;
 
       Visibility = System.Windows.Visibility.Collapsed;
 
-      if (this.CloseEvent != null && !actApi)
+      if (this.CloseEvent != null && !alreadyCollapsed)
       {
         this.CloseEvent(this, new EventArgs());
       }
@@ -333,11 +333,11 @@ namespace OnvifLib
     private void UpdateBitrateDetails()
     {
       // Grab the min and max bitrate and current profile bitrate
-      var bmm = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).BitrateLimitOptions,
+      var bitrateRange = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).BitrateLimitOptions,
                               from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).BitrateLimit,
                               Int32.MinValue);
-      MinBitRate = bmm.Item1;
-      MaxBitRate = bmm.Item2;
+      MinBitRate = bitrateRange.Item1;
+      MaxBitRate = bitrateRange.Item2;
 
       // Update the combobox with known bitrates
       BitrateCtrl.Items.Clear();
@@ -352,8 +352,8 @@ namespace OnvifLib
       }
 
       // Update the combobox with the current value
-      BitrateCtrl.Text = bmm.Item3.HasValue ? bmm.Item3.ToString() : bmm.Item4;
-      BitrateCtrl.IsEnabled = bmm.Item1 != bmm.Item2;
+      BitrateCtrl.Text = bitrateRange.Item3.HasValue ? bitrateRange.Item3.ToString() : bitrateRange.Item4;
+      BitrateCtrl.IsEnabled = bitrateRange.Item1 != bitrateRange.Item2;
     }
 
     private void UpdateDetails()
@@ -445,27 +445,27 @@ namespace OnvifLib
 
       // FRAME RATE LIMIT
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).FrameRateLimitOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).FrameRateLimitOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).FrameRateLimit,
                                 Int32.MinValue);
-        FrameRateLimitCtrl.Minimum = min.Item1;
-        FrameRateLimitCtrl.Maximum = min.Item2;
-        FrameRateLimitCtrl.Value = min.Item3;
-        FrameRateLimitCtrl.NullValue = min.Item4;
-        FrameRateLimitCtrl.IsEnabled = min.Item1 != min.Item2;
+        FrameRateLimitCtrl.Minimum = range.Item1;
+        FrameRateLimitCtrl.Maximum = range.Item2;
+        FrameRateLimitCtrl.Value = range.Item3;
+        FrameRateLimitCtrl.NullValue = range.Item4;
+        FrameRateLimitCtrl.IsEnabled = range.Item1 != range.Item2;
       }
 
       // ENCODING INTERVAL
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).EncodingIntervalOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).EncodingIntervalOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).EncodingInterval,
                                 Int32.MinValue);
 
-        EncodingIntervalCtrl.Minimum = min.Item1;
-        EncodingIntervalCtrl.Maximum = min.Item2;
-        EncodingIntervalCtrl.Value = min.Item3;
-        EncodingIntervalCtrl.NullValue = min.Item4;
-        EncodingIntervalCtrl.IsEnabled = min.Item1 != min.Item2;
+        EncodingIntervalCtrl.Minimum = range.Item1;
+        EncodingIntervalCtrl.Maximum = range.Item2;
+        EncodingIntervalCtrl.Value = range.Item3;
+        EncodingIntervalCtrl.NullValue = range.Item4;
+        EncodingIntervalCtrl.IsEnabled = range.Item1 != range.Item2;
 
         // The effective rate is the frame rate limit divided by the encoding interval, and an
         // interval of 0 is treated as 1 to avoid dividing by zero. Example: 30 / 2 gives "15 fps".
@@ -475,15 +475,15 @@ namespace OnvifLib
 
       // QUALITY
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).QualityOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).QualityOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).Quality,
                                 Single.MinValue);
 
         // Maps the device quality range onto a 0-100 slider. Example: range 0..10 with quality 7
         // gives 70. A mixed selection or an empty range shows 50.
-        QualityCtrl.Value = min.Item3.HasValue && min.Item2 != min.Item1 ? (double)(((min.Item3.Value - min.Item1) * 100) / (min.Item2 - min.Item1)) : 50;
+        QualityCtrl.Value = range.Item3.HasValue && range.Item2 != range.Item1 ? (double)(((range.Item3.Value - range.Item1) * 100) / (range.Item2 - range.Item1)) : 50;
         QualityCtrl.IsEnabled = CameraProfilesCtrl.SelectedItems.Count > 0;
-        QualityPanelCtrl.Visibility = min.Item2 != min.Item1 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+        QualityPanelCtrl.Visibility = range.Item2 != range.Item1 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
       }
 
 
@@ -492,26 +492,26 @@ namespace OnvifLib
 
       // GOV
       {
-        var min = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).GovLengthOptions,
+        var range = GetMinMaxInfo(from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).GovLengthOptions,
                                 from object e in CameraProfilesCtrl.SelectedItems select (e as ProfileInfo).GovLength,
                                 Int32.MinValue);
 
-        GovLengthCtrl.Minimum = min.Item1;
-        GovLengthCtrl.Maximum = min.Item2;
-        GovLengthCtrl.Value = min.Item3;
-        GovLengthCtrl.NullValue = min.Item4;
+        GovLengthCtrl.Minimum = range.Item1;
+        GovLengthCtrl.Maximum = range.Item2;
+        GovLengthCtrl.Value = range.Item3;
+        GovLengthCtrl.NullValue = range.Item4;
         // Unlike the other ranges, this stays enabled even when min equals max, as long as at
         // least one bound came from real options.
-        GovLengthCtrl.IsEnabled = min.Item1 != Int32.MinValue || min.Item2 != Int32.MinValue;
+        GovLengthCtrl.IsEnabled = range.Item1 != Int32.MinValue || range.Item2 != Int32.MinValue;
       }
 
       // AUDIO CTRL
-      var audioValue = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsAudioEnabled == true);
-      if (audioValue == 0)
+      var audioEnabledCount = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsAudioEnabled == true);
+      if (audioEnabledCount == 0)
       {
         AudioCtrl.IsChecked = false;
       }
-      else if (audioValue == CameraProfilesCtrl.SelectedItems.Count)
+      else if (audioEnabledCount == CameraProfilesCtrl.SelectedItems.Count)
       {
         AudioCtrl.IsChecked = true;
       }
@@ -522,12 +522,12 @@ namespace OnvifLib
       AudioCtrl.IsEnabled = CameraProfilesCtrl.SelectedItems.Count > 0 ? (from object e in CameraProfilesCtrl.SelectedItems select e as ProfileInfo).All(e => e.CanEnableAudio) : false;
 
       // PTZ CTRL
-      var ptzValue = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsPtzEnabled == true);
-      if (ptzValue == 0)
+      var ptzEnabledCount = CameraProfilesCtrl.SelectedItems.Count((e) => (e as ProfileInfo).IsPtzEnabled == true);
+      if (ptzEnabledCount == 0)
       {
         PtzCtrl.IsChecked = false;
       }
-      else if (ptzValue == CameraProfilesCtrl.SelectedItems.Count)
+      else if (ptzEnabledCount == CameraProfilesCtrl.SelectedItems.Count)
       {
         PtzCtrl.IsChecked = true;
       }
@@ -552,19 +552,19 @@ namespace OnvifLib
     {
       // One of the items might be a "nothing selected" item, so remove it when we check the number of selected items
 
-      String nothing;
+      String selectionText;
       var selected = gselected.Distinct();
       if (selected.Count() == 0 || (selected.Count() == 1 && selected.First() == null))
       {
-        nothing = Strings.Nothing_selected;
+        selectionText = Strings.Nothing_selected;
       }
       else if (selected.Count() == 1)
       {
-        nothing = selected.First().ToString();
+        selectionText = selected.First().ToString();
       }
       else
       {
-        nothing = Strings.More_than_one_selected;
+        selectionText = Strings.More_than_one_selected;
       }
 
 
@@ -576,14 +576,12 @@ namespace OnvifLib
 
       var allOptions = options == null ? new List<String>() : options.Select(e => e.ToString()).ToList();
 
-      if (!allOptions.Contains(nothing))
+      if (!allOptions.Contains(selectionText))
       {
-        allOptions.Insert(0, nothing);
+        allOptions.Insert(0, selectionText);
       }
 
-      var rvalue = new Tuple<IEnumerable<String>, String>(allOptions, nothing);
-
-      return rvalue;
+      return new Tuple<IEnumerable<String>, String>(allOptions, selectionText);
     }
 
     /// <summary>
@@ -631,11 +629,10 @@ namespace OnvifLib
         selectedInfo = new Tuple<T?, string>(default(T?), Strings.Nothing_selected);
       }
 
-      var rvalue = new Tuple<T, T, T?, String>(min,
-                                               max,
-                                               selectedInfo.Item1,
-                                               selectedInfo.Item2);
-      return rvalue;
+      return new Tuple<T, T, T?, String>(min,
+                                         max,
+                                         selectedInfo.Item1,
+                                         selectedInfo.Item2);
     }
 
     /// <summary>
@@ -705,9 +702,9 @@ namespace OnvifLib
       {
         var value = Convert.ToInt32(item.Value);
 
-        foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+        foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
-          (profiles as ProfileInfo).FrameRateLimit = value;
+          (profile as ProfileInfo).FrameRateLimit = value;
         }
       }
       UpdateDetails();
@@ -726,9 +723,9 @@ namespace OnvifLib
       {
         var value = Convert.ToInt32(item.Value);
 
-        foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+        foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
-          (profiles as ProfileInfo).EncodingInterval = value;
+          (profile as ProfileInfo).EncodingInterval = value;
         }
       }
       UpdateDetails();
@@ -743,11 +740,11 @@ namespace OnvifLib
 
       var value = QualityCtrl.Value;
 
-      foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+      foreach (var profile in CameraProfilesCtrl.SelectedItems)
       {
-        var rgv = (profiles as ProfileInfo).QualityOptions;
+        var qualityRange = (profile as ProfileInfo).QualityOptions;
 
-        (profiles as ProfileInfo).Quality = (((rgv.Item2 - rgv.Item1) * (float)value) / 100) + rgv.Item1;
+        (profile as ProfileInfo).Quality = (((qualityRange.Item2 - qualityRange.Item1) * (float)value) / 100) + qualityRange.Item1;
       }
       UpdateButtons();
     }
@@ -771,9 +768,9 @@ namespace OnvifLib
         // profiles.
         if (value >= MinBitRate && value <= MaxBitRate)
         {
-          foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+          foreach (var profile in CameraProfilesCtrl.SelectedItems)
           {
-            (profiles as ProfileInfo).BitrateLimit = value;
+            (profile as ProfileInfo).BitrateLimit = value;
           }
         }
         UpdateButtons();
@@ -806,9 +803,9 @@ namespace OnvifLib
         value = MaxBitRate;
       }
 
-      foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+      foreach (var profile in CameraProfilesCtrl.SelectedItems)
       {
-        (profiles as ProfileInfo).BitrateLimit = value;
+        (profile as ProfileInfo).BitrateLimit = value;
       }
       UpdateButtons();
     }
@@ -838,9 +835,9 @@ namespace OnvifLib
       {
         var value = Convert.ToInt32(item.Value);
 
-        foreach (var profiles in CameraProfilesCtrl.SelectedItems)
+        foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
-          (profiles as ProfileInfo).GovLength = value;
+          (profile as ProfileInfo).GovLength = value;
         }
       }
       UpdateButtons();
@@ -922,24 +919,24 @@ namespace OnvifLib
 
       // Iterate throg the exiting profiles' names to get a default name
       var newprofilename = Strings.Onvif_Profile;
-      var exisingProfileNames = Profiles.Select(e => e.ProfileName).Distinct();
+      var existingProfileNames = Profiles.Select(e => e.ProfileName).Distinct();
 
       // Picks the first unused "<name> N" for N from 1 to 999. If all are taken, the bare name is
       // used.
       for (int i = 1; i < 1000; i++)
       {
-        bool hit = true;
+        bool nameFree = true;
 
-        foreach (var item in exisingProfileNames)
+        foreach (var item in existingProfileNames)
         {
           if (item == Strings.Onvif_Profile + " " + i.ToString())
           {
-            hit = false;
+            nameFree = false;
             break;
           }
         }
 
-        if (hit)
+        if (nameFree)
         {
           newprofilename = Strings.Onvif_Profile + " " + i.ToString();
           break;
@@ -953,11 +950,11 @@ namespace OnvifLib
 
     private void RemoveBtn_Click(object sender, System.Windows.RoutedEventArgs ee)
     {
-      var n = new ConfirmDialog
+      var confirmDialog = new ConfirmDialog
       {
         Text = Strings.Confirm_Delete_Profile
       };
-      n.OkEvent += delegate(object s, EventArgs e)
+      confirmDialog.OkEvent += delegate(object s, EventArgs e)
       {
         foreach (var profile in CameraProfilesCtrl.SelectedItems)
         {
@@ -968,15 +965,15 @@ namespace OnvifLib
           }
         }
       };
-      n.ShowDialog();
+      confirmDialog.ShowDialog();
     }
 
     void CreateProfilesCtrl_OkEvent(object sender, EventArgs ee)
     {
-      var s = sender as CreateProfiles;
-      foreach (var item in s.Items.Where(e => e.Selected).Select(e => e.Device).Distinct())
+      var dialog = sender as CreateProfiles;
+      foreach (var device in dialog.Items.Where(e => e.Selected).Select(e => e.Device).Distinct())
       {
-        item.CreateProfile(s.ProfileName);
+        device.CreateProfile(dialog.ProfileName);
       }
 
       CameraProfilesCtrl.SelectedItem = null;
@@ -1007,17 +1004,17 @@ namespace OnvifLib
 
     void Cell_SizeChanged(object sender, System.Windows.SizeChangedEventArgs e)
     {
-      string error = null;
+      string toolTip = null;
 
       // The tooltip shows the full text only while the cell is narrower than its text. Otherwise
       // it is cleared.
       var cell = (sender as TextBlock).Tag as GridViewCell;
       if (cell.ActualWidth < (sender as TextBlock).ActualWidth)
       {
-        error = (cell.Content as TextBlock).Text;
+        toolTip = (cell.Content as TextBlock).Text;
       }
 
-      ToolTipService.SetToolTip(cell, error);
+      ToolTipService.SetToolTip(cell, toolTip);
     }
 
     /// <summary>
@@ -1031,11 +1028,11 @@ namespace OnvifLib
         return;
       }
 
-      var allscroll = LogCtrl.ChildrenOfType<ScrollViewer>();
-      if (allscroll.FirstOrDefault() != null)
+      var scrollViewers = LogCtrl.ChildrenOfType<ScrollViewer>();
+      if (scrollViewers.FirstOrDefault() != null)
       {
         UpdateLogScrollBar = false;
-        allscroll.FirstOrDefault().ScrollToVerticalOffset(allscroll.FirstOrDefault().ScrollableHeight);
+        scrollViewers.FirstOrDefault().ScrollToVerticalOffset(scrollViewers.FirstOrDefault().ScrollableHeight);
       }
     }
 
