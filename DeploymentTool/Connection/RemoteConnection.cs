@@ -1168,7 +1168,7 @@ namespace DeploymentTool.Connection
 					break;
 				case "already_added":
 				case "out_of_range":
-					error = null; // deal Errors_Errors_Duplicated and Errors_Errors_OutOfRange later
+					error = null; // deal AddDevices_Errors_ChannelDuplicated and AddDevices_Errors_ChannelOutOfRange later
 					return false;
 				default:
 					break;

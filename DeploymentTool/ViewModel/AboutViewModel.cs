@@ -20,8 +20,7 @@ namespace DeploymentTool.ViewModel
 		/// </summary>
 		public AboutViewModel()
 		{
-			// Reads the version of the assembly holding this class, which is the plugin assembly
-			// rather than the host executable.
+			// Reads the version of the assembly holding this class, the program's own executable.
 			AssemblyVersion = Assembly.GetExecutingAssembly().GetName().Version;
 			// The command parameter is passed straight to the shell, so the same command serves
 			// every link in the window.
