@@ -653,7 +653,7 @@ namespace DeploymentTool
                 _MACAddress = value;
                 // Besides an empty value or a real MAC, a value starting with "Onvif_" is
                 // accepted.
-                IsMACAddressValid = (_MACAddress == "" || _MACAddress.StartsWith("Onvif_") || _MACAddress.IsValidMACAddress());
+                IsMACAddressValid = (_MACAddress == "" || _MACAddress.StartsWith(Constants.FakeMacAddressPrefixOnvif) || _MACAddress.IsValidMACAddress());
 
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(MACAddress)));
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsMACAddressChanged)));

@@ -99,7 +99,7 @@ namespace DeploymentTool
         private void ManageMessages(StringMessage message)
         {
             var str = message.Message;
-            if (str == "Refresh")
+            if (str == MessageConstants.Refresh)
             {
                 Refresh();
             }

@@ -871,7 +871,7 @@ namespace DeploymentTool.Connection
 							                             var globalResponse = JToken.Parse(jsonstr);
 							                             JArray errorResponseArray = null;
 							                             bool hasGlobalError = false;
-							                             if (globalResponse.Count() == 1 && globalResponse.SelectToken("failReason") != null)
+							                             if (globalResponse.Count() == 1 && globalResponse.SelectToken(Constants.AddDevices_RetValues_FailReason) != null)
 							                             {
 								                             hasGlobalError = true;
 							                             }
@@ -937,24 +937,24 @@ namespace DeploymentTool.Connection
 
 		private static bool AddDevicesResponse_IsTooManyCameraError(JToken jtoken)
 		{
-			JToken errorToken = jtoken["failReason"];
+			JToken errorToken = jtoken[Constants.AddDevices_RetValues_FailReason];
 			if (errorToken == null)
 			{
 				return false;
 			}
 
-			return errorToken.ToString() == "too_many_cameras";
+			return errorToken.ToString() == Constants.AddDevices_Errors_TooManyCameras;
 		}
 
 		private static bool AddDevicesResponse_IsConfigLockedError(JToken jtoken)
 		{
-			JToken errorToken = jtoken["failReason"];
+			JToken errorToken = jtoken[Constants.AddDevices_RetValues_FailReason];
 			if (errorToken == null)
 			{
 				return false;
 			}
 
-			return errorToken.ToString() == "config_locked";
+			return errorToken.ToString() == Constants.AddDevices_Errors_ConfigLocked;
 		}
 
 		public bool ReloadDvrInformations()
@@ -1080,10 +1080,10 @@ namespace DeploymentTool.Connection
 		{
 			var result = new List<AddDeviceErrorItem>();
 			
-			var success = singleResponse["success"];
+			var success = singleResponse[Constants.AddDevices_RetValues_Success];
 			if (success != null && success.ToString().ToLower().Equals("false"))
 			{
-				var failReason = singleResponse["failReason"];
+				var failReason = singleResponse[Constants.AddDevices_RetValues_FailReason];
 				if (failReason != null)
 				{
 					// single catch reached by multiple affected cameras
@@ -1092,7 +1092,7 @@ namespace DeploymentTool.Connection
 						result.Add(new AddDeviceErrorItem(device.DeviceClass, device.Name, reasonOfFail));
 					}
 					// exact problem reached by a single camera
-					else if (failReason.ToString() == "already_added" || failReason.ToString() == "out_of_range")
+					else if (failReason.ToString() == Constants.AddDevices_Errors_AlreadyAdded || failReason.ToString() == Constants.AddDevices_Errors_OutOfRange)
 					{
 						result.AddRange(AddDevicesResponse_GetAlreadyAddedErrors(device, singleResponse));
 					}
@@ -1106,8 +1106,8 @@ namespace DeploymentTool.Connection
 		{
 			var result = new List<AddDeviceErrorItem>();
 
-			var duplicateJson = singleResponse["duplicate"];
-			var outOfRangeJson = singleResponse["outOfRange"];
+			var duplicateJson = singleResponse[Constants.AddDevices_RetValues_Duplicate];
+			var outOfRangeJson = singleResponse[Constants.AddDevices_RetValues_OutOfRange];
 
 			if (duplicateJson != null)
 			{
@@ -1144,7 +1144,7 @@ namespace DeploymentTool.Connection
 
 		private static bool AddDevicesResponse_IsSuccess(JToken jtoken)
 		{
-			JToken success = jtoken["success"];
+			JToken success = jtoken[Constants.AddDevices_RetValues_Success];
 			return success != null && success.ToString().ToLower().Equals("true");
 		}
 
@@ -1154,20 +1154,20 @@ namespace DeploymentTool.Connection
 			string failreason = failreasonToken.ToString();
 			switch (failreason)
 			{
-				case "unsupported_model":
+				case Constants.AddDevices_Errors_UnsupportedModel:
 					error = Strings.AddDevices_Errors_UnsupportedModel;
 					break;
-				case "not_authorized":
+				case Constants.AddDevices_Errors_NotAuthorized:
 					error = Strings.AddDevices_Errors_NotAuthorized;
 					break;
-				case "not_reachable":
+				case Constants.AddDevices_Errors_NotReachable:
 					error = Strings.AddDevices_Errors_NotReachable;
 					break;
-				case "too_many_cameras":
+				case Constants.AddDevices_Errors_TooManyCameras:
 					error = Strings.AddDevices_Errors_TooManyCameras;
 					break;
-				case "already_added":
-				case "out_of_range":
+				case Constants.AddDevices_Errors_AlreadyAdded:
+				case Constants.AddDevices_Errors_OutOfRange:
 					error = null; // deal AddDevices_Errors_ChannelDuplicated and AddDevices_Errors_ChannelOutOfRange later
 					return false;
 				default:

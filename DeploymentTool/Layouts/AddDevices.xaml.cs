@@ -8,6 +8,7 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using GalaSoft.MvvmLight.Messaging;
 using DeploymentTool.Messages;
+using DeploymentTool.Utilities;
 using DeploymentTool.ViewModel.AddDevices;
 using DeploymentTool.ViewModel;
 using System.Windows.Threading;
@@ -40,7 +41,7 @@ namespace DeploymentTool.Layouts
         {
             switch (m.Message)
             {
-                case "AddDevicesModelChanged":
+                case MessageConstants.AddDevicesModelChanged:
                     // Setting every column width to zero and forcing a layout pass before
                     // switching back to Auto makes the grid measure columns again for the new
                     // data; setting Auto alone leaves the widths sized to the old content.

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using DeploymentTool.Messages;
+using DeploymentTool.Utilities;
 using DeploymentTool.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
 using ZensaLix.DeploymentTool.UI.Theme.Controls;
@@ -53,7 +54,7 @@ namespace DeploymentTool.Layouts
         {
             switch (m.Message)
             {
-                case "UnselectAllButUnmodified":
+                case MessageConstants.UnselectAllButUnmodified:
                     //unselect all the devices that do not have a pending change
                     var selection = new ObservableCollection<object>(DeviceListCtrl.SelectedItems);
                     DeviceListCtrl.UnselectAll();
@@ -70,16 +71,16 @@ namespace DeploymentTool.Layouts
                         }
                     }
                     break;
-                case "UnselectAll":
+                case MessageConstants.UnselectAll:
                     DeviceListCtrl.UnselectAll();
                     break;
-                case "SelectAll":
+                case MessageConstants.SelectAll:
                     DeviceListCtrl.SelectAll();
                     break;
-                case "ClearFilter":
+                case MessageConstants.ClearFilter:
                     ClearTextFilter();
                     break;
-                case "ClearFilters":
+                case MessageConstants.ClearFilters:
                     ClearFilters();
                     break;
             }

@@ -578,7 +578,7 @@ namespace DeploymentTool.Operations
                         {
                             WriteToOutputWindow("ExecuteSendFirmwareUpgradeOperation","FIRST CHUNK ERROR ("
                                                                                       + chunkParams["IP"] + ")");
-                            if (invalidReason == "camera-not-authorized")
+                            if (invalidReason == FirmwareUpgradeConstants.Error_CameraNotAuthorized)
                             {
                                 op.SetFailed(OperationErrorType.FirmwareUploadAuthErr);
                                 return;
@@ -613,19 +613,19 @@ namespace DeploymentTool.Operations
 
                             // Server reason strings are turned into specific error types; any
                             // other reason gives a generic failure.
-                            if (invalidReason == "SendTimeout_expired")
+                            if (invalidReason == FirmwareUpgradeConstants.Error_TimeoutError)
                             {
                                 op.SetFailed(OperationErrorType.FirmwareUploadTimeout);
                             }
-                            else if (invalidReason == "communication_error")
+                            else if (invalidReason == FirmwareUpgradeConstants.Error_CommunicationError)
                             {
                                 op.SetFailed(OperationErrorType.FirmwareUploadCommErr);
                             }
-                            else if (invalidReason == "camera-not-authorized")
+                            else if (invalidReason == FirmwareUpgradeConstants.Error_CameraNotAuthorized)
                             {
                                 op.SetFailed(OperationErrorType.FirmwareUploadAuthErr);
                             }
-                            else if (invalidReason == "invalid_file")
+                            else if (invalidReason == FirmwareUpgradeConstants.Error_InvalidFile)
                             {
                                 op.SetFailed(OperationErrorType.FirmwareFileNotValid);
                             }

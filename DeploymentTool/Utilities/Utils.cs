@@ -835,9 +835,9 @@ namespace DeploymentTool.Utilities
                 return true;
             var physicalAddress = string.Join(":", networkInterface.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2")));
 
-            return !(physicalAddress.StartsWith("00:05:69") || physicalAddress.StartsWith("00:0C:29") || physicalAddress.StartsWith("00:50:56") ||
-                     physicalAddress.StartsWith("00:1C:42") || physicalAddress.StartsWith("00:03:FF") || physicalAddress.StartsWith("00:0F:4B") ||
-                     physicalAddress.StartsWith("00:16:3E") || physicalAddress.StartsWith("08:00:27") || physicalAddress.StartsWith("0A:00:27"));
+            return !(physicalAddress.StartsWith(Constants.VmWarePhysicalAddress1) || physicalAddress.StartsWith(Constants.VmWarePhysicalAddress2) || physicalAddress.StartsWith(Constants.VmWarePhysicalAddress3) ||
+                     physicalAddress.StartsWith(Constants.ParallelsPhysicalAddress) || physicalAddress.StartsWith(Constants.MicrosoftVirtualPCPhysicalAddress) || physicalAddress.StartsWith(Constants.VirtualIronPhysicalAddress) ||
+                     physicalAddress.StartsWith(Constants.RedHatPhysicalAddress) || physicalAddress.StartsWith(Constants.VirtualBoxPhysicalAddress) || physicalAddress.StartsWith(Constants.VirtualBoxPhysicalAddress2));
         }
 
         /// <summary>

@@ -378,7 +378,7 @@ namespace DeploymentTool.ViewModel
 
 
             // Lets the other add-devices views refresh after any change to the selection.
-            Messenger.Default.Send(new StringMessage("AddDevicesModelChanged"));
+            Messenger.Default.Send(new StringMessage(MessageConstants.AddDevicesModelChanged));
 
         }
 
@@ -389,18 +389,18 @@ namespace DeploymentTool.ViewModel
 
         void SelectAll()
         {
-            Messenger.Default.Send(new StringMessage("SelectAll"));
+            Messenger.Default.Send(new StringMessage(MessageConstants.SelectAll));
         }
 
 
         void ClearFilter()
         {
-            Messenger.Default.Send(new StringMessage("ClearFilter"));
+            Messenger.Default.Send(new StringMessage(MessageConstants.ClearFilter));
         }
 
         void ClearFilters()
         {
-            Messenger.Default.Send(new StringMessage("ClearFilters"));
+            Messenger.Default.Send(new StringMessage(MessageConstants.ClearFilters));
             // Re-evaluates the command right away, because clearing the filters changes its own
             // can-execute state.
             ClearFiltersCommand?.RaiseCanExecuteChanged();
@@ -432,12 +432,12 @@ namespace DeploymentTool.ViewModel
 
         void UnselectAll()
         {
-            Messenger.Default.Send(new StringMessage("UnselectAll"));
+            Messenger.Default.Send(new StringMessage(MessageConstants.UnselectAll));
         }
 
         void UnselectAllButUnmodified()
         {
-            Messenger.Default.Send(new StringMessage("UnselectAllButUnmodified"));
+            Messenger.Default.Send(new StringMessage(MessageConstants.UnselectAllButUnmodified));
         }
 
         private bool Connected()
@@ -452,7 +452,7 @@ namespace DeploymentTool.ViewModel
         /// </summary>
         private void Refresh()
         {
-            Messenger.Default.Send(new StringMessage("Refresh"));
+            Messenger.Default.Send(new StringMessage(MessageConstants.Refresh));
         }
 
         private void Abort(Device abortedDevice)
